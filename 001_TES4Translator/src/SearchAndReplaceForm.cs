@@ -3,7 +3,7 @@ using System.Linq;
 using System.Resources;
 using System.Text;
 using System.Windows.Forms;
-using TES4EspLib;
+using TES4Plugin;
 
 namespace TES_4_Translator {
     public partial class SearchAndReplaceForm : Form {

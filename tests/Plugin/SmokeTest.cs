@@ -1,0 +1,10 @@
+using Xunit;
+
+namespace TES4Translator.Tests
+{
+    public class SmokeTest
+    {
+        [Fact]
+        public void Runs() { Assert.True(true); }
+    }
+}
