@@ -356,10 +356,12 @@ namespace TES_4_Translator
             this.Close();
         }
         /// <summary>
-        /// Also runs on Escape through CancelButton. It closes without calling Save.
+        /// Also runs on Escape through CancelButton. It closes without calling Save, and Reload
+        /// takes back what the checkbox bindings already wrote into Settings.Default.
         /// </summary>
         private void buttonCancel_Click(object sender, EventArgs e)
         {
+            s.Reload();
             this.Close();
         }
 

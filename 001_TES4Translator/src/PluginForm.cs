@@ -567,8 +567,8 @@ namespace TES_4_Translator
 				// The changes should be saved first
 				SaveBasicText();
 				toolStripBasicSave.Enabled = false;
-				// A beep must be masked
-				e.Handled = true;
+				// A beep must be masked, and no line break typed into the next entry
+				e.SuppressKeyPress = true;
 
 				// the next or first texstring (seletion of the listItem) should be selected
 				if (listViewBasicRecords.SelectedItems.Count > 0)
@@ -619,6 +619,12 @@ namespace TES_4_Translator
 		private void toolStripTextSave_Click(object sender, EventArgs e)
 		{
 			this.SaveScript();
+		}
+
+		private void toolStripTextSearch_Click(object sender, EventArgs e)
+		{
+			SearchAndReplaceForm frm = new SearchAndReplaceForm(rtbScript);
+			frm.Show(this);
 		}
 
 		private void toolStripBasicAdditionalData_Click(object sender, EventArgs e)
@@ -894,7 +900,7 @@ namespace TES_4_Translator
 			String scriptName = "";
 			Boolean found = false;
 
-			if (this.tsLabelScriptFormID.Text != "00000000")
+			if (ScriptFormId != "00000000")
 			{
                 foreach (TreeNode tn in this.treeViewTyp.Nodes[0].Nodes)
                 {
@@ -1226,6 +1232,7 @@ namespace TES_4_Translator
 			this.listViewBasicRecords.SelectedIndexChanged += new EventHandler(this.listViewBasicRecords_SelectedIndexChanged);
 			this.listViewBasicRecords.DoubleClick += new EventHandler(this.listViewBasicRecords_DoubleClick);
 			this.listViewBasicRecords.Enter += new EventHandler(this.listViewBasicRecords_Enter);
+			this.listViewBasicRecords.KeyDown += new KeyEventHandler(this.listViewBasicRecords_KeyDown);
 			// 
 			// column headers
 			// 
@@ -1331,6 +1338,7 @@ namespace TES_4_Translator
 			this.listViewScript.SelectedIndexChanged += new EventHandler(this.listViewScript_SelectedIndexChanged);
 			this.listViewScript.DoubleClick += new EventHandler(this.listViewScript_DoubleClick);
 			this.listViewScript.Enter += new EventHandler(this.listViewScript_Enter);
+			this.listViewScript.KeyDown += new KeyEventHandler(this.listViewScript_KeyDown);
 			resources.ApplyResources(this.chStatus, "chStatus");
 			resources.ApplyResources(this.chEDID, "chEDID");
 			// 
@@ -1467,6 +1475,7 @@ namespace TES_4_Translator
 			this.toolStripTextSearch.DisplayStyle = ToolStripItemDisplayStyle.Image;
 			this.toolStripTextSearch.Image = TES_4_Translator.Properties.Resources.search_16;
 			this.toolStripTextSearch.Name = "toolStripTextSearch";
+			this.toolStripTextSearch.Click += new EventHandler(this.toolStripTextSearch_Click);
 			// 
 			// toolStripTextScriptCompare
 			// 

@@ -302,6 +302,9 @@ namespace TES_4_Translator {
 
         private void SearchTreeNode(TreeNode topNode) {
             foreach(TreeNode node in topNode.Nodes) {
+                if(this.itemFound) {
+                    break;
+                }
                 // Group nodes are entered without selecting them. Every other node is selected and
                 // its items checked, stopping at the first match.
                 if(node.Text.Contains("Top Group")) {

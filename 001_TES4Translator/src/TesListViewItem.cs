@@ -245,7 +245,7 @@ namespace TES_4_Translator
 
         /// <summary>
         /// A counter of 0 reads the spell's own name; 1 and up read the name of that effect,
-        /// counting EFID subrecords from 1.
+        /// counting script effects (EFID "SEFF", the only effects with a name) from 1.
         /// </summary>
         public TesListViewItem(Record record, Properties.Settings Settings, int SpelCounter, string Edid)
         {
@@ -455,11 +455,12 @@ namespace TES_4_Translator
                     switch (subRecord.Name)
                     {
                         case "EFID":
+                            if (s != "SEFF") break;
                             effectCounter++;
                             if (effectCounter == SpelCounter)
                             {
-                                // For example, editor id "Fire", effect 2 and EFID text "FIDG"
-                                // give "Fire_2_FIDG".
+                                // For example, editor id "Fire" and script effect 2 give
+                                // "Fire_2_SEFF".
                                 id = Edid + "_" + SpelCounter.ToString() + "_" + s;
                                 TesListViewSubItem itemLvEdid = new TesListViewSubItem(subRecord, SubItemType.EditorId, id);
                                 tesListViewSubItems.Add(SubItemType.EditorId, itemLvEdid);

@@ -1,0 +1,2 @@
+#!/bin/sh
+exec xchm "${1#file://}"

@@ -1,0 +1,8 @@
+namespace TES4Plugin {
+    public enum ObjectType {
+        Plugin,
+        Header,
+        Record,
+        GroupRecord
+    }
+}
