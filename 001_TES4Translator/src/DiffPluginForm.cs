@@ -70,6 +70,9 @@ namespace TES_4_Translator
 			if (dtTarget != null)
 				dtTarget.Clear();
 
+			listViewResults.Items.Clear();
+			listViewResults.Groups.Clear();
+
 			if (cmbSource.SelectedIndex > -1 && cmbTarget.SelectedIndex > -1)
 			{
 				// Both combos are filled in the same order, so equal indexes mean the same plugin.
