@@ -3,10 +3,11 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/Tests.csproj -c Release -nologo -v q
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 cd tests/bin/Release/net48
+# The runner sits beside the tests, so that the program's Database/ and Projects/ are made here.
+cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/* .
 status=0
-MONO_IOMAP=all xvfb-run -a mono "$runner" TES4Translator.Tests.dll -parallel none "$@" | tee xunit.log || status=$?
+MONO_IOMAP=all xvfb-run -a mono xunit.console.exe TES4Translator.Tests.dll -parallel none "$@" | tee xunit.log || status=$?
 # The plain closing line: "N passed, N failed".
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' xunit.log |
   awk '{print "tests: " $1-$2-$3-$4 " passed, " $2+$3 " failed"}'

@@ -1,0 +1,305 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Windows.Forms;
+using TES_4_Translator;
+using Xunit;
+using static TES4Translator.Tests.TestPlugin;
+
+namespace TES4Translator.Tests
+{
+    // Issue 6: projects and translation databases, through MainForm's File and Data commands (Project, DbGenerator,
+    // DbEditForm). The files go where the program puts them: Projects/ and Database/ beside the running program.
+    public class DataTests : IDisposable
+    {
+        static readonly Assembly App = typeof(MainForm).Assembly;
+        static readonly ResourceManager Rm = new ResourceManager("TES_4_Translator.Strings", App);
+        static readonly string Db = Path.Combine(Application.StartupPath, "Database"), MainXml = Path.Combine(Db, "main.xml");
+        static readonly ApplicationSettingsBase S = (ApplicationSettingsBase)App.GetType("TES_4_Translator.Properties.Settings").GetProperty("Default").GetValue(null);
+        static readonly string[] Keys = { "AutoTranslate", "AutoTranslateProposeOnly", "AutoLoadProject", "FormIdAsFilter", "PluginDbProposeOnly" };
+        readonly object[] saved = Keys.Select(k => S[k]).ToArray();
+        readonly string cwd = Environment.CurrentDirectory;
+        readonly List<Form> forms = new List<Form>();
+        readonly List<string> files = new List<string> { MainXml };
+
+        public DataTests()
+        {
+            // MainForm reads .\Database\main.xml from the working folder: the program is started from its own folder.
+            Environment.CurrentDirectory = Application.StartupPath;
+            foreach (string k in Keys) S[k] = k == "AutoTranslate";
+            if (File.Exists(MainXml)) File.Delete(MainXml);
+        }
+
+        public void Dispose()
+        {
+            forms.ForEach(f => f.Dispose());
+            files.Where(File.Exists).ToList().ForEach(File.Delete);
+            for (int i = 0; i < Keys.Length; i++) S[Keys[i]] = saved[i];
+            Environment.CurrentDirectory = cwd;
+        }
+
+        string NewPlugin(bool variant2 = false, byte[] data = null)
+        {
+            string name = Guid.NewGuid().ToString("N"), path = Path.Combine(Path.GetTempPath(), name + ".esp");
+            if (data == null) Write(path, variant2); else File.WriteAllBytes(path, data);
+            files.AddRange(new[] { path, Path.Combine(Application.StartupPath, "Projects", name + ".prj"), Path.Combine(Db, name + ".xml") });
+            return path;
+        }
+
+        MainForm Start()
+        {
+            var main = new MainForm();
+            forms.Add(main);
+            main.Show();
+            return main;
+        }
+
+        static PluginForm Open(MainForm main, string path)
+        {
+            main.OpenMRUFile(path);
+            return (PluginForm)main.ActiveMdiChild;
+        }
+
+        static void Click(MainForm main, string menu, string item)
+        {
+            var top = (ToolStripMenuItem)main.MainMenuStrip.Items[menu];
+            (top.DropDownItems[item] ?? ((ToolStripMenuItem)top.DropDownItems["menuFileOpen"]).DropDownItems[item]).PerformClick();
+        }
+
+        // Runs the action, closing each message box it shows; returns their texts.
+        static List<string> Boxes(Action action)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.Close();
+                }
+            };
+            timer.Start();
+            action();
+            timer.Dispose();
+            return texts;
+        }
+
+        static object Get(object o, string name) { return o.GetType().GetProperty(name).GetValue(o); }
+        static void Set(object o, string name, object value) { o.GetType().GetProperty(name).SetValue(o, value); }
+        static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name).Invoke(o, args); }
+
+        static IEnumerable<object> Items(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n =>
+                (n.Tag != null && n.Tag.GetType().Name == "TesTreeNode" ? ((IEnumerable)Get(n.Tag, "TesListViewItems")).Cast<object>() : new object[0])
+                .Concat(Items(n.Nodes)));
+        }
+
+        static object Item(PluginForm plugin, string editorId) { return Items(plugin.MyTreeView.Nodes).First(i => (string)Get(i, "EditorID") == editorId); }
+
+        // State and translation of an entry ("M|Waldelf"); scripts give their translated script.
+        static string Of(PluginForm plugin, string editorId)
+        {
+            object item = Item(plugin, editorId);
+            return Get(item, "TranslationState") + "|" + Get(item, editorId.Contains("Script") ? "TranslatedScript" : "TranslatedText");
+        }
+
+        static void Translate(PluginForm plugin, string editorId, string state, string text)
+        {
+            object item = Item(plugin, editorId);
+            Set(item, editorId.Contains("Script") ? "TranslatedScript" : "TranslatedText", text);
+            Set(item, "TranslationState", state);
+        }
+
+        static bool LoadPluginDb(PluginForm plugin, string file)
+        {
+            // What File > Open > Plugin database does with the file picked in its dialog.
+            object gen = Activator.CreateInstance(App.GetType("TES_4_Translator.DbGenerator"), S);
+            return (bool)Call(gen, "LoadDatabaseToPlugin", file, plugin.MyTreeView);
+        }
+
+        static DataTable Read(string file)
+        {
+            var ds = new DataSet();
+            ds.ReadXml(file, XmlReadMode.ReadSchema);
+            return ds.Tables[0];
+        }
+
+        static string Full(DataTable table, string editorId) { return (string)table.Select("EDID = '" + editorId + "'")[0]["FULL"]; }
+
+        [Fact]
+        public void SaveProjectThenOpenProjectOrAutoLoadGivesTheStatesAndTranslationsBack()
+        {
+            string path = NewPlugin();
+            MainForm main = Start();
+            PluginForm plugin = Open(main, path);
+            Translate(plugin, "TestRace", "M", "Waldelf");
+            Set(Call(Item(plugin, "TestRace"), "GetAdditionalData"), "TranslatedText", "Ein Volk des Waldes");
+            Translate(plugin, "TestBookOne", "A", "Das rote Buch");
+            Translate(plugin, "TestScript", "P", "scn TestScript\r\nbegin GameMode\r\n  Message \"Hallo\"\r\nend");
+            Translate(plugin, "TestBookTwo", "V", "Nur ein Vorschlag");
+            Assert.Equal(new[] { Rm.GetString("strProjectSaved") }, Boxes(() => Click(main, "menuFile", "menuFileSaveProject")));
+
+            S["AutoLoadProject"] = false;
+            PluginForm reopened = Open(main, path);
+            Assert.Equal("X|", Of(reopened, "TestRace"));
+            Assert.Equal(new[] { Rm.GetString("strProjectLoaded") }, Boxes(() => Click(main, "menuFile", "menuFileOpenProject")));
+            Assert.Equal("M|Waldelf", Of(reopened, "TestRace"));
+            Assert.Equal("Ein Volk des Waldes", Get(Call(Item(reopened, "TestRace"), "GetAdditionalData"), "TranslatedText"));
+            Assert.Equal("A|Das rote Buch", Of(reopened, "TestBookOne"));
+            Assert.Equal(Of(plugin, "TestScript"), Of(reopened, "TestScript"));
+            Assert.Equal("X|", Of(reopened, "TestBookTwo"));
+
+            S["AutoLoadProject"] = true;
+            Assert.Equal("M|Waldelf", Of(Open(main, path), "TestRace"));
+        }
+
+        [Fact]
+        public void CreateMainDatabaseThenARestartTranslatesAnotherPluginByEditorId()
+        {
+            MainForm main = Start();
+            Open(main, NewPlugin(variant2: true));
+            Boxes(() => Click(main, "menuData", "menuDataCreateDb"));
+            DataTable basic = Read(MainXml);
+            Assert.Equal("Basic", basic.TableName);
+            Assert.Equal("Anna-Marie", Full(basic, "TestNpcAnna"));
+            Assert.Empty(basic.Select("Type = 'TES4'"));
+
+            string path = NewPlugin();
+            MainForm restarted = Start();
+            Assert.Equal("A|Anna-Marie", Of(Open(restarted, path), "TestNpcAnna"));
+            S["AutoTranslateProposeOnly"] = true;
+            Assert.Equal("V|Anna-Marie", Of(Open(restarted, path), "TestNpcAnna"));
+        }
+
+        [Fact]
+        public void EditMainDatabaseAndEditPluginDatabaseSaveTheEditToTheirFile()
+        {
+            MainForm main = Start();
+            Open(main, NewPlugin());
+            Boxes(() => Click(main, "menuData", "menuDataCreateDb"));
+            MainForm restarted = Start();
+            Click(restarted, "menuData", "menuDataEditDb");
+            Save(Assert.IsType<DbEditForm>(Assert.Single(restarted.MdiChildren)), "TestRace", "Waldelf");
+            Assert.Equal("Waldelf", Full(Read(MainXml), "TestRace"));
+
+            // Data > Edit plugin database hands the file it read, with its full path.
+            string other = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            files.Add(other);
+            File.Copy(MainXml, other);
+            var ds = new DataSet();
+            ds.ReadXml(other, XmlReadMode.ReadSchema);
+            var edit = new DbEditForm(ds, other);
+            forms.Add(edit);
+            edit.Show();
+            Save(edit, "TestBookOne", "Das rote Buch");
+            Assert.Equal("Das rote Buch", Full(Read(other), "TestBookOne"));
+            Assert.Equal("Waldelf", Full(Read(MainXml), "TestRace"));
+        }
+
+        static void Save(DbEditForm edit, string editorId, string text)
+        {
+            DataGridView grid = edit.Controls.OfType<DataGridView>().Single();
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => (r.Cells["EDID"].Value as string) == editorId);
+            grid.CurrentCell = row.Cells["FULL"];
+            grid.BeginEdit(false);
+            grid.EditingControl.Text = text;
+            Assert.Equal(new[] { Rm.GetString("strDatabaseSaved") }, Boxes(edit.Controls.OfType<ToolStrip>().Single().Items[0].PerformClick));
+        }
+
+        [Fact]
+        public void TransferUpdatesOnlyTheMatchingRowsOfMainXml()
+        {
+            MainForm main = Start();
+            Open(main, NewPlugin());
+            Boxes(() => Click(main, "menuData", "menuDataCreateDb"));
+            DataTable basic = Read(MainXml);
+            foreach (DataRow row in basic.Select("EDID <> 'TestNpcAnna' AND EDID <> 'TestBookOne'")) row.Delete();
+            basic.DataSet.WriteXml(MainXml, XmlWriteMode.WriteSchema);
+
+            MainForm restarted = Start();
+            Open(restarted, NewPlugin(variant2: true));
+            Assert.Equal(new[] { Rm.GetString("strDone") }, Boxes(() => Click(restarted, "menuData", "menuDataTransferPluginToMain")));
+            basic = Read(MainXml);
+            Assert.Equal(2, basic.Rows.Count);
+            Assert.Equal("Anna-Marie", Full(basic, "TestNpcAnna"));
+            Assert.Contains("stormy night", (string)basic.Select("EDID = 'TestBookOne'")[0]["ExtraData"]);
+        }
+
+        [Fact]
+        public void PluginDatabaseLoadsByOriginalTextOrByFormIdAndNeverOverwritesM()
+        {
+            MainForm main = Start();
+            string path = NewPlugin();
+            PluginForm plugin = Open(main, path);
+            Translate(plugin, "TestBookOne", "M", "Das rote Buch");
+            Translate(plugin, "TestNpcAnna", "A", "Anna");
+            Translate(plugin, "TestQuest", "V", "Nur ein Vorschlag");
+            Assert.Equal(new[] { Rm.GetString("strDatabaseSaved") }, Boxes(() => Click(main, "menuData", "menuDataCreatePluginDb")));
+            string file = Path.Combine(Db, Path.GetFileNameWithoutExtension(path) + ".xml");
+            Assert.Equal(new[] { "TestBookOne", "TestNpcAnna" }, Read(file).Rows.Cast<DataRow>().Select(r => (string)r["EDID"]));
+
+            S["FormIdAsFilter"] = true;
+            PluginForm other = Open(main, NewPlugin(variant2: true));
+            Translate(other, "TestNpcAnna", "M", "Meine Anna");
+            Assert.True(Boxes(() => LoadPluginDb(other, file)).Count == 0);
+            Assert.Equal("A|Das rote Buch", Of(other, "TestBookOne"));
+            Assert.Equal("X|", Of(other, "TestBookTwo"));
+            Assert.Equal("M|Meine Anna", Of(other, "TestNpcAnna"));
+
+            S["FormIdAsFilter"] = false;
+            S["PluginDbProposeOnly"] = true;
+            other = Open(main, NewPlugin(variant2: true));
+            LoadPluginDb(other, file);
+            Assert.Equal("V|Das rote Buch", Of(other, "TestBookTwo"));
+            Assert.Equal("X|", Of(other, "TestNpcAnna"));
+        }
+
+        [Fact]
+        public void QuotesInTextsAndEditorIdsStillFindTheirRows()
+        {
+            byte[] data = new[] { Rec("TES4", 0, new[] { Sub("HEDR", Pack(0.8f, 2, 0xD00)) }),
+                Grup("BOOK", 0, Rec("BOOK", 0x01000B01, new[] { Sub("EDID", "TomsBook"), Sub("FULL", "Tom's Diary") })),
+                Grup("SCPT", 0, Rec("SCPT", 0x01000D07, new[] { Sub("EDID", "Tom'sScript"), Sub("SCTX", "scn X\r\nMessage \"Hi\"") })) }
+                .SelectMany(b => b).ToArray();
+            string path = NewPlugin(data: data);
+            MainForm main = Start();
+            PluginForm plugin = Open(main, path);
+            Translate(plugin, "TomsBook", "M", "Toms Tagebuch");
+            Translate(plugin, "Tom'sScript", "M", "scn X\r\nMessage \"Hallo\"");
+            Boxes(() => Click(main, "menuData", "menuDataCreatePluginDb"));
+
+            S["FormIdAsFilter"] = false;
+            PluginForm other = Open(main, path);
+            Assert.True(LoadPluginDb(other, Path.Combine(Db, Path.GetFileNameWithoutExtension(path) + ".xml")));
+            Assert.Equal("A|Toms Tagebuch", Of(other, "TomsBook"));
+            Assert.Equal("A|scn X\r\nMessage \"Hallo\"", Of(other, "Tom'sScript"));
+        }
+
+        [Fact]
+        public void ABrokenProjectOrDatabaseShowsTheLoadErrorAndChangesNothing()
+        {
+            string path = NewPlugin();
+            MainForm main = Start();
+            PluginForm plugin = Open(main, path);
+            Translate(plugin, "TestRace", "M", "Waldelf");
+            File.WriteAllText(Path.Combine(Application.StartupPath, "Projects", Path.GetFileNameWithoutExtension(path) + ".prj"), "no xml");
+            Assert.StartsWith(Rm.GetString("strProjectLoadError"), Assert.Single(Boxes(() => Click(main, "menuFile", "menuFileOpenProject"))));
+            Assert.Equal("M|Waldelf", Of(plugin, "TestRace"));
+
+            string broken = Path.Combine(Db, Path.GetFileNameWithoutExtension(path) + ".xml");
+            File.WriteAllText(broken, "<NewDataSet><Plugin><EDID>TestRace");
+            bool loaded = true;
+            Assert.StartsWith(Rm.GetString("strDatabaseLoadError"), Assert.Single(Boxes(() => loaded = LoadPluginDb(plugin, broken))));
+            Assert.False(loaded);
+            Assert.Equal("M|Waldelf", Of(plugin, "TestRace"));
+        }
+    }
+}
