@@ -5,7 +5,7 @@ cd "$(dirname "$0")/.."
 dotnet build tests/Tests.csproj -c Release -nologo -v q
 cd tests/bin/Release/net48
 # The runner sits beside the tests, so that the program's Database/ and Projects/ are made here.
-cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/* .
+cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/*.* .
 status=0
 MONO_IOMAP=all xvfb-run -a mono xunit.console.exe TES4Translator.Tests.dll -parallel none "$@" | tee xunit.log || status=$?
 # The plain closing line: "N passed, N failed".

@@ -696,6 +696,7 @@ namespace TES_4_Translator
 			// The root node and title are renamed only when saving under the new name succeeds.
 			if (pw.SavePlugin(NewFileName, treeViewTyp))
 			{
+				fileName = NewFileName;
 				treeViewTyp.Nodes[0].Text = Path.GetFileName(NewFileName);
 				this.Text = Path.GetFileName(NewFileName);
 				IsPluginDirty = false;

@@ -94,6 +94,17 @@ namespace TES4Translator.Tests
         }
 
         [Fact]
+        public void AFileThatIsNoPluginShowsOneErrorAndOpensNoWindow()
+        {
+            MainForm main = Start();
+            string bad = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".esp");
+            File.WriteAllText(bad, "no plugin");
+            Assert.Contains("no TES4 plugin", (string)Assert.Single(Modal(() => main.OpenMRUFile(bad))));
+            Assert.Empty(main.MdiChildren);
+            Assert.False(Menu(main, "menuFile", "menuFileClose").Enabled);
+        }
+
+        [Fact]
         public void WindowsMenuTilesThePluginWindowsAndListsThem()
         {
             MainForm main = Start();
