@@ -1,14 +1,12 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
 using TES_4_Translator;
+using TES_4_Translator.Properties;
 using Xunit;
 using static TES4Translator.Tests.TestPlugin;
 
@@ -18,10 +16,9 @@ namespace TES4Translator.Tests
     // DbEditForm). The files go where the program puts them: Projects/ and Database/ beside the running program.
     public class DataTests : IDisposable
     {
-        static readonly Assembly App = typeof(MainForm).Assembly;
-        static readonly ResourceManager Rm = new ResourceManager("TES_4_Translator.Strings", App);
+        static readonly ResourceManager Rm = new ResourceManager("TES_4_Translator.Strings", typeof(MainForm).Assembly);
         static readonly string Db = Path.Combine(Application.StartupPath, "Database"), MainXml = Path.Combine(Db, "main.xml");
-        static readonly ApplicationSettingsBase S = (ApplicationSettingsBase)App.GetType("TES_4_Translator.Properties.Settings").GetProperty("Default").GetValue(null);
+        static readonly Settings S = Settings.Default;
         static readonly string[] Keys = { "AutoTranslate", "AutoTranslateProposeOnly", "AutoLoadProject", "FormIdAsFilter", "PluginDbProposeOnly" };
         readonly object[] saved = Keys.Select(k => S[k]).ToArray();
         readonly string cwd = Environment.CurrentDirectory;
@@ -72,58 +69,30 @@ namespace TES4Translator.Tests
             (top.DropDownItems[item] ?? ((ToolStripMenuItem)top.DropDownItems["menuFileOpen"]).DropDownItems[item]).PerformClick();
         }
 
-        // Runs the action, closing each message box it shows; returns their texts.
-        static List<string> Boxes(Action action)
-        {
-            var texts = new List<string>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                    box.Close();
-                }
-            };
-            timer.Start();
-            action();
-            timer.Dispose();
-            return texts;
-        }
-
-        static object Get(object o, string name) { return o.GetType().GetProperty(name).GetValue(o); }
-        static void Set(object o, string name, object value) { o.GetType().GetProperty(name).SetValue(o, value); }
-        static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name).Invoke(o, args); }
-
-        static IEnumerable<object> Items(TreeNodeCollection nodes)
+        static IEnumerable<TesListViewItem> Items(TreeNodeCollection nodes)
         {
             return nodes.Cast<TreeNode>().SelectMany(n =>
-                (n.Tag != null && n.Tag.GetType().Name == "TesTreeNode" ? ((IEnumerable)Get(n.Tag, "TesListViewItems")).Cast<object>() : new object[0])
-                .Concat(Items(n.Nodes)));
+                (n.Tag is TesTreeNode t ? t.TesListViewItems : new List<TesListViewItem>()).Concat(Items(n.Nodes)));
         }
 
-        static object Item(PluginForm plugin, string editorId) { return Items(plugin.MyTreeView.Nodes).First(i => (string)Get(i, "EditorID") == editorId); }
+        static TesListViewItem Item(PluginForm plugin, string editorId) { return Items(plugin.MyTreeView.Nodes).First(i => i.EditorID == editorId); }
 
         // State and translation of an entry ("M|Waldelf"); scripts give their translated script.
         static string Of(PluginForm plugin, string editorId)
         {
-            object item = Item(plugin, editorId);
-            return Get(item, "TranslationState") + "|" + Get(item, editorId.Contains("Script") ? "TranslatedScript" : "TranslatedText");
+            TesListViewItem item = Item(plugin, editorId);
+            return item.TranslationState + "|" + (editorId.Contains("Script") ? item.TranslatedScript : item.TranslatedText);
         }
 
         static void Translate(PluginForm plugin, string editorId, string state, string text)
         {
-            object item = Item(plugin, editorId);
-            Set(item, editorId.Contains("Script") ? "TranslatedScript" : "TranslatedText", text);
-            Set(item, "TranslationState", state);
+            TesListViewItem item = Item(plugin, editorId);
+            if (editorId.Contains("Script")) item.TranslatedScript = text; else item.TranslatedText = text;
+            item.TranslationState = state;
         }
 
-        static bool LoadPluginDb(PluginForm plugin, string file)
-        {
-            // What File > Open > Plugin database does with the file picked in its dialog.
-            object gen = Activator.CreateInstance(App.GetType("TES_4_Translator.DbGenerator"), S);
-            return (bool)Call(gen, "LoadDatabaseToPlugin", file, plugin.MyTreeView);
-        }
+        // What File > Open > Plugin database does with the file picked in its dialog.
+        static bool LoadPluginDb(PluginForm plugin, string file) { return new DbGenerator(S).LoadDatabaseToPlugin(file, plugin.MyTreeView); }
 
         static DataTable Read(string file)
         {
@@ -141,23 +110,23 @@ namespace TES4Translator.Tests
             MainForm main = Start();
             PluginForm plugin = Open(main, path);
             Translate(plugin, "TestRace", "M", "Waldelf");
-            Set(Call(Item(plugin, "TestRace"), "GetAdditionalData"), "TranslatedText", "Ein Volk des Waldes");
+            Item(plugin, "TestRace").GetAdditionalData().TranslatedText = "Ein Volk des Waldes";
             Translate(plugin, "TestBookOne", "A", "Das rote Buch");
             Translate(plugin, "TestScript", "P", "scn TestScript\r\nbegin GameMode\r\n  Message \"Hallo\"\r\nend");
             Translate(plugin, "TestBookTwo", "V", "Nur ein Vorschlag");
-            Assert.Equal(new[] { Rm.GetString("strProjectSaved") }, Boxes(() => Click(main, "menuFile", "menuFileSaveProject")));
+            Assert.Equal(new[] { Rm.GetString("strProjectSaved") }, Dialogs.Modal(() => Click(main, "menuFile", "menuFileSaveProject")));
 
-            S["AutoLoadProject"] = false;
+            S.AutoLoadProject = false;
             PluginForm reopened = Open(main, path);
             Assert.Equal("X|", Of(reopened, "TestRace"));
-            Assert.Equal(new[] { Rm.GetString("strProjectLoaded") }, Boxes(() => Click(main, "menuFile", "menuFileOpenProject")));
+            Assert.Equal(new[] { Rm.GetString("strProjectLoaded") }, Dialogs.Modal(() => Click(main, "menuFile", "menuFileOpenProject")));
             Assert.Equal("M|Waldelf", Of(reopened, "TestRace"));
-            Assert.Equal("Ein Volk des Waldes", Get(Call(Item(reopened, "TestRace"), "GetAdditionalData"), "TranslatedText"));
+            Assert.Equal("Ein Volk des Waldes", Item(reopened, "TestRace").GetAdditionalData().TranslatedText);
             Assert.Equal("A|Das rote Buch", Of(reopened, "TestBookOne"));
             Assert.Equal(Of(plugin, "TestScript"), Of(reopened, "TestScript"));
             Assert.Equal("X|", Of(reopened, "TestBookTwo"));
 
-            S["AutoLoadProject"] = true;
+            S.AutoLoadProject = true;
             Assert.Equal("M|Waldelf", Of(Open(main, path), "TestRace"));
         }
 
@@ -166,7 +135,7 @@ namespace TES4Translator.Tests
         {
             MainForm main = Start();
             Open(main, NewPlugin(variant2: true));
-            Boxes(() => Click(main, "menuData", "menuDataCreateDb"));
+            Dialogs.Modal(() => Click(main, "menuData", "menuDataCreateDb"));
             DataTable basic = Read(MainXml);
             Assert.Equal("Basic", basic.TableName);
             Assert.Equal("Anna-Marie", Full(basic, "TestNpcAnna"));
@@ -175,7 +144,7 @@ namespace TES4Translator.Tests
             string path = NewPlugin();
             MainForm restarted = Start();
             Assert.Equal("A|Anna-Marie", Of(Open(restarted, path), "TestNpcAnna"));
-            S["AutoTranslateProposeOnly"] = true;
+            S.AutoTranslateProposeOnly = true;
             Assert.Equal("V|Anna-Marie", Of(Open(restarted, path), "TestNpcAnna"));
         }
 
@@ -184,7 +153,7 @@ namespace TES4Translator.Tests
         {
             MainForm main = Start();
             Open(main, NewPlugin());
-            Boxes(() => Click(main, "menuData", "menuDataCreateDb"));
+            Dialogs.Modal(() => Click(main, "menuData", "menuDataCreateDb"));
             MainForm restarted = Start();
             Click(restarted, "menuData", "menuDataEditDb");
             Save(Assert.IsType<DbEditForm>(Assert.Single(restarted.MdiChildren)), "TestRace", "Waldelf");
@@ -211,7 +180,7 @@ namespace TES4Translator.Tests
             grid.CurrentCell = row.Cells["FULL"];
             grid.BeginEdit(false);
             grid.EditingControl.Text = text;
-            Assert.Equal(new[] { Rm.GetString("strDatabaseSaved") }, Boxes(edit.Controls.OfType<ToolStrip>().Single().Items[0].PerformClick));
+            Assert.Equal(new[] { Rm.GetString("strDatabaseSaved") }, Dialogs.Modal(edit.Controls.OfType<ToolStrip>().Single().Items[0].PerformClick));
         }
 
         [Fact]
@@ -219,14 +188,14 @@ namespace TES4Translator.Tests
         {
             MainForm main = Start();
             Open(main, NewPlugin());
-            Boxes(() => Click(main, "menuData", "menuDataCreateDb"));
+            Dialogs.Modal(() => Click(main, "menuData", "menuDataCreateDb"));
             DataTable basic = Read(MainXml);
             foreach (DataRow row in basic.Select("EDID <> 'TestNpcAnna' AND EDID <> 'TestBookOne'")) row.Delete();
             basic.DataSet.WriteXml(MainXml, XmlWriteMode.WriteSchema);
 
             MainForm restarted = Start();
             Open(restarted, NewPlugin(variant2: true));
-            Assert.Equal(new[] { Rm.GetString("strDone") }, Boxes(() => Click(restarted, "menuData", "menuDataTransferPluginToMain")));
+            Assert.Equal(new[] { Rm.GetString("strDone") }, Dialogs.Modal(() => Click(restarted, "menuData", "menuDataTransferPluginToMain")));
             basic = Read(MainXml);
             Assert.Equal(2, basic.Rows.Count);
             Assert.Equal("Anna-Marie", Full(basic, "TestNpcAnna"));
@@ -242,20 +211,20 @@ namespace TES4Translator.Tests
             Translate(plugin, "TestBookOne", "M", "Das rote Buch");
             Translate(plugin, "TestNpcAnna", "A", "Anna");
             Translate(plugin, "TestQuest", "V", "Nur ein Vorschlag");
-            Assert.Equal(new[] { Rm.GetString("strDatabaseSaved") }, Boxes(() => Click(main, "menuData", "menuDataCreatePluginDb")));
+            Assert.Equal(new[] { Rm.GetString("strDatabaseSaved") }, Dialogs.Modal(() => Click(main, "menuData", "menuDataCreatePluginDb")));
             string file = Path.Combine(Db, Path.GetFileNameWithoutExtension(path) + ".xml");
             Assert.Equal(new[] { "TestBookOne", "TestNpcAnna" }, Read(file).Rows.Cast<DataRow>().Select(r => (string)r["EDID"]));
 
-            S["FormIdAsFilter"] = true;
+            S.FormIdAsFilter = true;
             PluginForm other = Open(main, NewPlugin(variant2: true));
             Translate(other, "TestNpcAnna", "M", "Meine Anna");
-            Assert.True(Boxes(() => LoadPluginDb(other, file)).Count == 0);
+            Assert.True(Dialogs.Modal(() => LoadPluginDb(other, file)).Count == 0);
             Assert.Equal("A|Das rote Buch", Of(other, "TestBookOne"));
             Assert.Equal("X|", Of(other, "TestBookTwo"));
             Assert.Equal("M|Meine Anna", Of(other, "TestNpcAnna"));
 
-            S["FormIdAsFilter"] = false;
-            S["PluginDbProposeOnly"] = true;
+            S.FormIdAsFilter = false;
+            S.PluginDbProposeOnly = true;
             other = Open(main, NewPlugin(variant2: true));
             LoadPluginDb(other, file);
             Assert.Equal("V|Das rote Buch", Of(other, "TestBookTwo"));
@@ -274,9 +243,9 @@ namespace TES4Translator.Tests
             PluginForm plugin = Open(main, path);
             Translate(plugin, "TomsBook", "M", "Toms Tagebuch");
             Translate(plugin, "Tom'sScript", "M", "scn X\r\nMessage \"Hallo\"");
-            Boxes(() => Click(main, "menuData", "menuDataCreatePluginDb"));
+            Dialogs.Modal(() => Click(main, "menuData", "menuDataCreatePluginDb"));
 
-            S["FormIdAsFilter"] = false;
+            S.FormIdAsFilter = false;
             PluginForm other = Open(main, path);
             Assert.True(LoadPluginDb(other, Path.Combine(Db, Path.GetFileNameWithoutExtension(path) + ".xml")));
             Assert.Equal("A|Toms Tagebuch", Of(other, "TomsBook"));
@@ -291,13 +260,13 @@ namespace TES4Translator.Tests
             PluginForm plugin = Open(main, path);
             Translate(plugin, "TestRace", "M", "Waldelf");
             File.WriteAllText(Path.Combine(Application.StartupPath, "Projects", Path.GetFileNameWithoutExtension(path) + ".prj"), "no xml");
-            Assert.StartsWith(Rm.GetString("strProjectLoadError"), Assert.Single(Boxes(() => Click(main, "menuFile", "menuFileOpenProject"))));
+            Assert.StartsWith(Rm.GetString("strProjectLoadError"), (string)Assert.Single(Dialogs.Modal(() => Click(main, "menuFile", "menuFileOpenProject"))));
             Assert.Equal("M|Waldelf", Of(plugin, "TestRace"));
 
             string broken = Path.Combine(Db, Path.GetFileNameWithoutExtension(path) + ".xml");
             File.WriteAllText(broken, "<NewDataSet><Plugin><EDID>TestRace");
             bool loaded = true;
-            Assert.StartsWith(Rm.GetString("strDatabaseLoadError"), Assert.Single(Boxes(() => loaded = LoadPluginDb(plugin, broken))));
+            Assert.StartsWith(Rm.GetString("strDatabaseLoadError"), (string)Assert.Single(Dialogs.Modal(() => loaded = LoadPluginDb(plugin, broken))));
             Assert.False(loaded);
             Assert.Equal("M|Waldelf", Of(plugin, "TestRace"));
         }

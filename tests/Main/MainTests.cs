@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
 using TES_4_Translator;
@@ -37,26 +36,6 @@ namespace TES4Translator.Tests
 
         static ToolStripItem Tool(MainForm form, string name) { return ((ToolStrip)form.Controls["tsMain"]).Items[name]; }
 
-        // Runs the action; each modal window it opens is closed, and the windows are returned (message boxes as their text).
-        static List<object> Modal(Action action)
-        {
-            var seen = new List<object>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    seen.Add(text != null ? text.GetValue(box) : box);
-                    box.Close();
-                }
-            };
-            timer.Start();
-            action();
-            timer.Dispose();
-            return seen;
-        }
-
         [Fact]
         public void OpeningAPluginShowsItInAWindowAndEnablesTheCommandsThatNeedOne()
         {
@@ -86,7 +65,7 @@ namespace TES4Translator.Tests
             MainForm restarted = Start();
             ToolStripItem entry = Menu(restarted, "menuFile", "mnuFileMRU").DropDownItems.Cast<ToolStripItem>().First(i => i.Text.EndsWith(path));
             File.Delete(path);
-            List<object> boxes = Modal(entry.PerformClick);
+            List<object> boxes = Dialogs.Modal(entry.PerformClick);
 
             Assert.Equal(new ResourceManager("TES_4_Translator.Strings", typeof(MainForm).Assembly).GetString("strFileNotFound"), Assert.Single(boxes));
             Assert.Empty(restarted.MdiChildren);
@@ -99,7 +78,7 @@ namespace TES4Translator.Tests
             MainForm main = Start();
             string bad = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".esp");
             File.WriteAllText(bad, "no plugin");
-            Assert.Contains("no TES4 plugin", (string)Assert.Single(Modal(() => main.OpenMRUFile(bad))));
+            Assert.Contains("no TES4 plugin", (string)Assert.Single(Dialogs.Modal(() => main.OpenMRUFile(bad))));
             Assert.Empty(main.MdiChildren);
             Assert.False(Menu(main, "menuFile", "menuFileClose").Enabled);
         }
@@ -144,7 +123,7 @@ namespace TES4Translator.Tests
         public void AboutShowsTheProgramsNameAndVersion()
         {
             MainForm main = Start();
-            var about = Assert.IsType<AboutBox>(Assert.Single(Modal(Menu(main, "menuHelp", "menuHelpAbout").PerformClick)));
+            var about = Assert.IsType<AboutBox>(Assert.Single(Dialogs.Modal(Menu(main, "menuHelp", "menuHelpAbout").PerformClick)));
             string texts = string.Join(" ", about.Controls.Cast<Control>().Select(c => c.Text));
             Assert.Contains("TES4 Translator", texts);
             Assert.Contains(typeof(MainForm).Assembly.GetName().Version.ToString(), texts);

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -41,37 +40,18 @@ namespace TES4Translator.Tests
             Find<ComboBox>(form, "cmbTarget").SelectedIndex = target;
         }
 
-        // Clicks Start; a message box it opens is closed and its text returned (Mono's MessageBoxForm keeps it in msgbox_text).
-        static string Start(Form form)
-        {
-            string text = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (box == null) return;
-                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                box.Close();
-            };
-            timer.Start();
-            Find<Button>(form, "btnStart").PerformClick();
-            timer.Dispose();
-            return text;
-        }
+        // Clicks Start and returns the text of the message box it shows (closed at once), or null.
+        static string Start(Form form) { return (string)Dialogs.Modal(Find<Button>(form, "btnStart").PerformClick).LastOrDefault(); }
 
-        // The plugin window's item (a TesListViewItem) with this editor id, read through reflection.
-        static object Item(PluginForm plugin, string editorId)
+        // The plugin window's item with this editor id.
+        static TesListViewItem Item(PluginForm plugin, string editorId)
         {
             var nodes = new List<TreeNode>();
             Action<TreeNodeCollection> walk = null;
             walk = c => { foreach (TreeNode n in c) { nodes.Add(n); walk(n.Nodes); } };
             walk(plugin.MyTreeView.Nodes);
-            return nodes.Where(n => n.Tag != null && n.Tag.GetType().Name == "TesTreeNode")
-                .SelectMany(n => ((IEnumerable)Get(n.Tag, "TesListViewItems")).Cast<object>())
-                .First(i => (string)Get(i, "EditorID") == editorId);
+            return nodes.Select(n => n.Tag).OfType<TesTreeNode>().SelectMany(t => t.TesListViewItems).First(i => i.EditorID == editorId);
         }
-
-        static object Get(object o, string property) { return o.GetType().GetProperty(property).GetValue(o); }
 
         [Theory]
         [InlineData(false)]
@@ -88,13 +68,12 @@ namespace TES4Translator.Tests
 
             Assert.Equal(Text("strDone"), Start(merge));
             Assert.True(merge.IsDisposed);
-            object anna = Item(b, "TestNpcAnna"), book = Item(b, "TestBookOne"), script = Item(b, "TestScript");
-            Assert.Equal("M", Get(anna, "TranslationState"));
-            Assert.Equal("Anna Marie", Get(anna, "TranslatedText"));
-            Assert.Equal("<div align=\"center\">Chapter One<br>It was a dark night.</div>",
-                Get(book.GetType().GetMethod("GetAdditionalData").Invoke(book, null), "TranslatedText"));
-            Assert.Equal(includeScripts ? "M" : "X", Get(script, "TranslationState"));
-            Assert.Equal(includeScripts ? Get(Item(a, "TestScript"), "OriginalScript") : "", Get(script, "TranslatedScript"));
+            TesListViewItem anna = Item(b, "TestNpcAnna"), book = Item(b, "TestBookOne"), script = Item(b, "TestScript");
+            Assert.Equal("M", anna.TranslationState);
+            Assert.Equal("Anna Marie", anna.TranslatedText);
+            Assert.Equal("<div align=\"center\">Chapter One<br>It was a dark night.</div>", book.GetAdditionalData().TranslatedText);
+            Assert.Equal(includeScripts ? "M" : "X", script.TranslationState);
+            Assert.Equal(includeScripts ? Item(a, "TestScript").OriginalScript : "", script.TranslatedScript);
         }
 
         [Theory]
@@ -112,7 +91,7 @@ namespace TES4Translator.Tests
 
             Assert.Equal(Text(message), Start(merge));
             Assert.False(merge.IsDisposed);
-            Assert.Equal("X", Get(Item(b, "TestNpcAnna"), "TranslationState"));
+            Assert.Equal("X", Item(b, "TestNpcAnna").TranslationState);
         }
 
         DiffPluginForm Compare(PluginForm source, PluginForm target)
@@ -150,10 +129,10 @@ namespace TES4Translator.Tests
             typeof(DiffPluginForm).GetMethod("listViewResults_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(diff, new object[] { list, EventArgs.Empty });
             Assert.StartsWith("NPC_", b.MyTreeView.SelectedNode.Text);
-            Assert.True(((ListViewItem)Get(Item(b, "TestNpcAnna"), "MyListViewItem")).Selected);
+            Assert.True(Item(b, "TestNpcAnna").MyListViewItem.Selected);
 
             list.ContextMenuStrip.Items[0].PerformClick();
-            Form results = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "Results");
+            Form results = Application.OpenForms.OfType<DifferenceEngine.Results>().Single();
             forms.Add(results);
             Assert.Contains("Anna-Marie", ((ListView)results.Controls[0]).Items[0].SubItems[3].Text);
         }

@@ -1,11 +1,11 @@
 using System;
-using System.Configuration;
 using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using TES_4_Translator;
+using TES_4_Translator.Properties;
 using Xunit;
 
 namespace TES4Translator.Tests
@@ -14,8 +14,7 @@ namespace TES4Translator.Tests
     // settings it touches back as they were and saves them.
     public class OptionsTests : IDisposable
     {
-        static readonly ApplicationSettingsBase S = (ApplicationSettingsBase)typeof(Options).Assembly
-            .GetType("TES_4_Translator.Properties.Settings").GetProperty("Default").GetValue(null);
+        static readonly Settings S = Settings.Default;
         static readonly string[] Touched = { "TranslateBook", "MaxTextLength", "NotTranslatedColor" };
         readonly object[] saved;
 
@@ -61,7 +60,7 @@ namespace TES4Translator.Tests
                 C<CheckBox>(o, "cbBook").Checked = true;
                 C<NumericUpDown>(o, "nudMaxLength").Value = 30;
             }, "buttonCancel");
-            Assert.False((bool)S["TranslateBook"]);
+            Assert.False(S.TranslateBook);
             S.Reload();
             Assert.Equal(new object[] { false, 20 }, new[] { S["TranslateBook"], S["MaxTextLength"] });
         }
@@ -88,33 +87,31 @@ namespace TES4Translator.Tests
         [Fact]
         public void EachRecordTypeHasItsOwnSwitchAndUnknownTypesAreLeftOut()
         {
-            Type t = typeof(Options).Assembly.GetType("TES_4_Translator.CommonFunctions");
-            object cf = Activator.CreateInstance(t, S);
-            Func<string, bool> needs = type => (bool)t.GetMethod("NeedsTranslation").Invoke(cf, new object[] { type });
-            S["TranslateBook"] = false;
-            Assert.False(needs("BOOK"));
-            S["TranslateBook"] = true;
-            Assert.True(needs("BOOK"));
-            Assert.Equal(S["TranslateNpc_"], needs("NPC_"));
-            Assert.False(needs("XXXX"));
+            var cf = new CommonFunctions(S);
+            S.TranslateBook = false;
+            Assert.False(cf.NeedsTranslation("BOOK"));
+            S.TranslateBook = true;
+            Assert.True(cf.NeedsTranslation("BOOK"));
+            Assert.Equal(S.TranslateNpc_, cf.NeedsTranslation("NPC_"));
+            Assert.False(cf.NeedsTranslation("XXXX"));
         }
 
         [Fact]
         public void RowsAreColouredByState()
         {
-            S["TranslateBook"] = true;
+            S.TranslateBook = true;
             using (PluginForm pf = OpenPlugin("BOOK"))
             {
                 ListView lv = C<ListView>(pf, "listViewBasicRecords");
                 ListViewItem row = lv.Items[0], gone = lv.Items[2];
                 Func<string, Color> colour = state =>
                 {
-                    row.Tag.GetType().GetProperty("TranslationState").SetValue(row.Tag, state);
+                    ((TesListViewItem)row.Tag).TranslationState = state;
                     return row.BackColor;
                 };
-                Assert.Equal(S["NotTranslatedColor"], colour("X"));
-                Assert.Equal(new[] { S["TranslatedColor"], S["TranslatedColor"], S["TranslatedColor"] }, new object[] { colour("M"), colour("A"), colour("V") });
-                Assert.Equal(S["PartialTranslatedColor"], colour("P"));
+                Assert.Equal(S.NotTranslatedColor, colour("X"));
+                Assert.Equal(new[] { S.TranslatedColor, S.TranslatedColor, S.TranslatedColor }, new[] { colour("M"), colour("A"), colour("V") });
+                Assert.Equal(S.PartialTranslatedColor, colour("P"));
                 Assert.Equal(Color.White, colour("-"));
                 // A deleted record stays white with red text whatever its state.
                 Assert.Equal(new[] { Color.White, Color.Red }, new[] { gone.BackColor, gone.ForeColor });

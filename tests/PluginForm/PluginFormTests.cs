@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -8,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using TES_4_Translator;
+using TES_4_Translator.Properties;
 using Xunit;
 using static TES4Translator.Tests.TestPlugin;
 
@@ -16,8 +16,7 @@ namespace TES4Translator.Tests
     // Issue 5: the plugin window (PluginForm with PluginWrapper, TesTreeNode, TesListViewItem, DialogExport) on the sample plugin.
     public class PluginFormTests : IDisposable
     {
-        static readonly Assembly App = typeof(PluginForm).Assembly;
-        static readonly ApplicationSettingsBase S = (ApplicationSettingsBase)App.GetType("TES_4_Translator.Properties.Settings").GetProperty("Default").GetValue(null);
+        static readonly Settings S = Settings.Default;
         static readonly string[] Opts = { "AutoTranslate", "AutoTranslateProposeOnly", "PluginDbProposeOnly" };
         readonly object[] saved = Opts.Select(k => S[k]).ToArray();
         readonly List<Form> forms = new List<Form>();
@@ -25,7 +24,7 @@ namespace TES4Translator.Tests
         PluginForm pf;
         ListView lv, sv;
 
-        public PluginFormTests() { S["AutoTranslate"] = true; S["AutoTranslateProposeOnly"] = false; S["PluginDbProposeOnly"] = false; }
+        public PluginFormTests() { S.AutoTranslate = true; S.AutoTranslateProposeOnly = false; S.PluginDbProposeOnly = false; }
 
         public void Dispose()
         {
@@ -85,24 +84,6 @@ namespace TES4Translator.Tests
 
         static void Key(Control c, Keys k) { Raise(c, "OnKeyDown", new KeyEventArgs(k)); }
 
-        // Runs the action; each modal window it opens (a message box is passed as its text) is handed to answer, which closes it.
-        static void Modal(Action action, Action<Form, string> answer)
-        {
-            using (var timer = new Timer { Interval = 50 })
-            {
-                var answered = new HashSet<Form>();
-                timer.Tick += (s, e) =>
-                {
-                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible);
-                    if (f == null || !answered.Add(f)) return;
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    answer(f, text == null ? null : (string)text.GetValue(f));
-                };
-                timer.Start();
-                action();
-            }
-        }
-
         static T In<T>(Form f, string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
 
         static TES4Plugin.Record Saved(string file, string group, int i)
@@ -122,7 +103,7 @@ namespace TES4Translator.Tests
             Assert.Equal(new TES4Plugin.Plugin(path).GetDesc(), Status(0));
             Node("BOOK");
             Assert.Equal(new[] { "X", "TestBookOne", "The Red Book", "" }, Row(0));
-            Assert.Equal((Color)S["NotTranslatedColor"], lv.Items[0].BackColor);
+            Assert.Equal(S.NotTranslatedColor, lv.Items[0].BackColor);
             Assert.Equal(Color.Red, lv.Items[2].ForeColor);
             Assert.Equal("01000B01", Status(2));
             Node("SPEL");
@@ -138,7 +119,7 @@ namespace TES4Translator.Tests
             pf.RtbTranslation.Text = "Das rote Buch";
             Key(pf.RtbTranslation, Keys.Return);
             Assert.Equal(new[] { "M", "TestBookOne", "The Red Book", "Das rote Buch" }, Row(0));
-            Assert.Equal((Color)S["TranslatedColor"], lv.Items[0].BackColor);
+            Assert.Equal(S.TranslatedColor, lv.Items[0].BackColor);
             Assert.Equal(1, lv.SelectedIndices[0]);
             Assert.Equal("", pf.RtbTranslation.Text);
             Assert.True(pf.IsPluginDirty);
@@ -151,9 +132,8 @@ namespace TES4Translator.Tests
             Open(path);
             Node("RACE");
             pf.RtbTranslation.Text = "Waldelf";
-            string asked = null;
-            Modal(() => Raise(pf.RtbTranslation, "OnLeave", EventArgs.Empty), (f, text) => { asked = text; f.DialogResult = DialogResult.Yes; });
-            Assert.Equal("The translation is not saved. Save it now?", asked);
+            Assert.Equal("The translation is not saved. Save it now?",
+                Dialogs.Modal(() => Raise(pf.RtbTranslation, "OnLeave", EventArgs.Empty), f => f.DialogResult = DialogResult.Yes).LastOrDefault());
             Assert.Equal(new[] { "M", "Waldelf" }, new[] { Row(0)[0], Row(0)[3] });
         }
 
@@ -168,9 +148,8 @@ namespace TES4Translator.Tests
             Open(caps);
             Node("DIAL Top", "DIAL");
             pf.RtbTranslation.Text = "GRUSS";
-            string asked = null;
-            Modal(() => Key(pf.RtbTranslation, Keys.Return), (f, text) => { asked = text; f.DialogResult = DialogResult.No; });
-            Assert.StartsWith("This dialogue topic is written in capitals", asked);
+            Assert.StartsWith("This dialogue topic is written in capitals",
+                (string)Dialogs.Modal(() => Key(pf.RtbTranslation, Keys.Return), f => f.DialogResult = DialogResult.No).LastOrDefault());
             Assert.Equal(new[] { "X", "" }, new[] { Row(0)[0], Row(0)[3] });
         }
 
@@ -206,7 +185,7 @@ namespace TES4Translator.Tests
             Open(path);
             Node("BOOK");
             Assert.True(Tool("toolStripBasicAdditionalData").Available);
-            Modal(() => Tool("toolStripBasicAdditionalData").PerformClick(), (f, _) =>
+            Dialogs.Modal(() => Tool("toolStripBasicAdditionalData").PerformClick(), f =>
             {
                 In<RichTextBox>(f, "rtbTranslatedText").Text = "Eine dunkle Nacht.";
                 In<Button>(f, "btnSearch").PerformClick();
@@ -218,7 +197,7 @@ namespace TES4Translator.Tests
             });
             Assert.Equal("M", Row(0)[0]);
             string shown = null;
-            Modal(() => Raise(lv, "OnDoubleClick", EventArgs.Empty), (f, _) =>
+            Dialogs.Modal(() => Raise(lv, "OnDoubleClick", EventArgs.Empty), f =>
             {
                 shown = In<RichTextBox>(f, "rtbTranslatedText").Text;
                 In<RichTextBox>(f, "rtbTranslatedText").Text = "dropped";
@@ -242,7 +221,7 @@ namespace TES4Translator.Tests
             pf.RtbScript.Text = original.Replace("Hello there", "Hallo");
             Tool("toolStripTextSave").PerformClick();
             Assert.Equal("M", Row(0, sv)[0]);
-            Modal(() => Tool("toolStripTextScriptCompare").PerformClick(), (f, _) =>
+            Dialogs.Modal(() => Tool("toolStripTextScriptCompare").PerformClick(), f =>
             {
                 Assert.Equal(new[] { original, pf.RtbScript.Text }, new[] { In<RichTextBox>(f, "rtbOriginalText").Text, In<RichTextBox>(f, "rtbTranslatedText").Text });
                 Assert.False(In<Button>(f, "buttonPreview").Visible);
@@ -259,7 +238,7 @@ namespace TES4Translator.Tests
         [Fact]
         public void ApplyTurnsProposalsIntoMAndTheSwitchesResetsAndExpandAllWork()
         {
-            S["AutoTranslateProposeOnly"] = true;
+            S.AutoTranslateProposeOnly = true;
             Open(path, Db("TestBookTwo", "Buch Zwei", "TestBookOne", "Buch Eins"));
             Node("BOOK");
             Assert.Equal(new[] { "V Buch Eins", "V Buch Zwei" }, new[] { Row(0)[0] + " " + Row(0)[3], Row(1)[0] + " " + Row(1)[3] });
@@ -267,7 +246,7 @@ namespace TES4Translator.Tests
             Menu("tsMenuItemApply");
             Assert.Equal("M", Row(0)[0]);
             Menu("tsMenuItemSwitchTranslatedToPartial");
-            Assert.Equal((Color)S["PartialTranslatedColor"], lv.Items[0].BackColor);
+            Assert.Equal(S.PartialTranslatedColor, lv.Items[0].BackColor);
             Assert.Equal("P", Row(0)[0]);
             Menu("tsMenuItemSwitchPartialToTranslated");
             Assert.Equal("M", Row(0)[0]);
@@ -309,12 +288,10 @@ namespace TES4Translator.Tests
             Node("NPC_");
             Assert.True(lv.ContextMenuStrip.Items["tsMenuItemExportDialog"].Enabled);
             // As tsMenuItemExportDialog_Click and tsMenuItemExportAllDialogs_Click do after their file dialogs.
-            Type export = App.GetType("TES_4_Translator.DialogExport");
             string one = Temp(), dir = Directory.CreateDirectory(Temp()).FullName;
-            object npc = lv.Items[0].Tag;
-            object de = Activator.CreateInstance(export, pf.MyTreeView.Nodes[0], npc.GetType().GetProperty("FormId").GetValue(npc), Db());
-            Assert.True((bool)export.GetMethod("Export").Invoke(de, new[] { one, npc }));
-            Assert.True((bool)export.GetMethod("ExportAll").Invoke(Activator.CreateInstance(export, pf.MyTreeView.Nodes[0], Db()), new object[] { dir }));
+            var npc = (TesListViewItem)lv.Items[0].Tag;
+            Assert.True(new DialogExport(pf.MyTreeView.Nodes[0], npc.FormId, Db()).Export(one, npc));
+            Assert.True(new DialogExport(pf.MyTreeView.Nodes[0], Db()).ExportAll(dir));
             var lines = new[] { "\"Race\",\"Gender\",\"Topic\",\"Emotion\",\"Emotion value\",\"Response\",\"Translation\",\"Sound file\"",
                 "\"Wood Elf\",\"F\",\"Greetings\",Happy,50,\"Good day to you.\",\"Guten Tag.\",\"TestQuest_TestGreeting_00000d05_1\"" };
             Assert.Equal(lines, File.ReadAllLines(one));
@@ -366,12 +343,12 @@ namespace TES4Translator.Tests
         {
             Open(path, Db("TestPackedCoin", "Vorschlag"));
             Node("BOOK");
-            Modal(() => Tool("toolStripBasicAdditionalData").PerformClick(), (f, _) =>
+            Dialogs.Modal(() => Tool("toolStripBasicAdditionalData").PerformClick(), f =>
             {
                 In<RichTextBox>(f, "rtbTranslatedText").Text = "Neu.";
                 In<Button>(f, "buttonApply").PerformClick();
             });
-            S["AutoTranslateProposeOnly"] = true;
+            S.AutoTranslateProposeOnly = true;
             var proposing = new PluginForm(path, Db("TestPackedCoin", "Vorschlag"));
             forms.Add(proposing);
             string saved = Temp(), proposed = Temp();

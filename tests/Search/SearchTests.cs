@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TES_4_Translator;
 using Xunit;
@@ -34,23 +33,7 @@ namespace TES4Translator.Tests
         void Set(string box, string text) { C<TextBox>(box).Text = text; }
 
         // Clicks the button and returns the text of the message box it shows (closed at once), or null.
-        string Click(string button)
-        {
-            string shown = null;
-            using (var t = new Timer { Interval = 50 })
-            {
-                t.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                    if (box == null) return;
-                    shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                    box.Close();
-                };
-                t.Start();
-                C<Button>(button).PerformClick();
-            }
-            return shown;
-        }
+        string Click(string button) { return (string)Dialogs.Modal(C<Button>(button).PerformClick).LastOrDefault(); }
 
         string Selected() { return lv.SelectedItems[0].SubItems[1].Text; }
 
