@@ -8,6 +8,9 @@ namespace TES4Translator.Tests
     // Writes small TES4 plugins for the tests: Write() gives the same plugin as shared/make-plugin.py.
     public static class TestPlugin
     {
+        // A new file name in the temp folder.
+        public static string TempPath(string extension = ".esp") { return Path.Combine(Path.GetTempPath(), Guid.NewGuid() + extension); }
+
         static byte[] Cat(params byte[][] parts) { return parts.SelectMany(p => p).ToArray(); }
 
         // Little-endian bytes of ints, uints, shorts, floats and byte arrays, one after another.

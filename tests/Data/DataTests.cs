@@ -16,7 +16,7 @@ namespace TES4Translator.Tests
     // DbEditForm). The files go where the program puts them: Projects/ and Database/ beside the running program.
     public class DataTests : IDisposable
     {
-        static readonly ResourceManager Rm = new ResourceManager("TES_4_Translator.Strings", typeof(MainForm).Assembly);
+        static readonly ResourceManager Rm = Strings.ResourceManager;
         static readonly string Db = Path.Combine(Application.StartupPath, "Database"), MainXml = Path.Combine(Db, "main.xml");
         static readonly Settings S = Settings.Default;
         static readonly string[] Keys = { "AutoTranslate", "AutoTranslateProposeOnly", "AutoLoadProject", "FormIdAsFilter", "PluginDbProposeOnly" };
@@ -160,7 +160,7 @@ namespace TES4Translator.Tests
             Assert.Equal("Waldelf", Full(Read(MainXml), "TestRace"));
 
             // Data > Edit plugin database hands the file it read, with its full path.
-            string other = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            string other = TempPath(".xml");
             files.Add(other);
             File.Copy(MainXml, other);
             var ds = new DataSet();

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Resources;
 using System.Windows.Forms;
 using TES_4_Translator;
 using Xunit;
@@ -26,7 +25,7 @@ namespace TES4Translator.Tests
             return form;
         }
 
-        static string NewPlugin() { return Write(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".esp")); }
+        static string NewPlugin() { return Write(TempPath()); }
 
         static ToolStripMenuItem Menu(MainForm form, string menu, string name = null)
         {
@@ -67,7 +66,7 @@ namespace TES4Translator.Tests
             File.Delete(path);
             List<object> boxes = Dialogs.Modal(entry.PerformClick);
 
-            Assert.Equal(new ResourceManager("TES_4_Translator.Strings", typeof(MainForm).Assembly).GetString("strFileNotFound"), Assert.Single(boxes));
+            Assert.Equal(Strings.strFileNotFound, Assert.Single(boxes));
             Assert.Empty(restarted.MdiChildren);
             Assert.DoesNotContain(Menu(restarted, "menuFile", "mnuFileMRU").DropDownItems.Cast<ToolStripItem>(), i => i.Text.EndsWith(path));
         }
@@ -76,7 +75,7 @@ namespace TES4Translator.Tests
         public void AFileThatIsNoPluginShowsOneErrorAndOpensNoWindow()
         {
             MainForm main = Start();
-            string bad = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".esp");
+            string bad = TempPath();
             File.WriteAllText(bad, "no plugin");
             Assert.Contains("no TES4 plugin", (string)Assert.Single(Dialogs.Modal(() => main.OpenMRUFile(bad))));
             Assert.Empty(main.MdiChildren);

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Resources;
 using System.Windows.Forms;
 using TES_4_Translator;
 using Xunit;
@@ -24,12 +23,12 @@ namespace TES4Translator.Tests
 
         PluginForm Open(bool variant2)
         {
-            return Shown(new PluginForm(Write(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".esp"), variant2), new DataSet()));
+            return Shown(new PluginForm(Write(TempPath(), variant2), new DataSet()));
         }
 
         static string Text(string name)
         {
-            return new ResourceManager("TES_4_Translator.Strings", typeof(MainForm).Assembly).GetString(name);
+            return Strings.ResourceManager.GetString(name);
         }
 
         static T Find<T>(Control form, string name) where T : Control { return (T)form.Controls.Find(name, true)[0]; }
@@ -140,7 +139,7 @@ namespace TES4Translator.Tests
         [Fact]
         public void Compare_MarksMissingRecords_OtherFormIds_AndScriptsWithoutText_AndListsEachRowOnce()
         {
-            string other = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".esp");
+            string other = TempPath();
             File.WriteAllBytes(other, new[] {
                 Rec("TES4", 0, new[] { Sub("HEDR", Pack(0.8f, 4, 0xD00)), Sub("CNAM", "Tester") }),
                 Grup("BOOK", 0,

@@ -41,7 +41,7 @@ namespace TES4Translator.Tests
 
         static PluginForm OpenPlugin(string node)
         {
-            var pf = new PluginForm(TestPlugin.Write(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".esp")), new DataSet());
+            var pf = new PluginForm(TestPlugin.Write(TestPlugin.TempPath()), new DataSet());
             pf.Show();
             pf.MyTreeView.SelectedNode = pf.MyTreeView.Nodes[0].Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text.StartsWith(node));
             return pf;

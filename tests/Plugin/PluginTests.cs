@@ -11,7 +11,6 @@ namespace TES4Translator.Tests
 {
     public class PluginTests
     {
-        static string Temp() { return Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".esp"); }
 
         static GroupRecord Top(Plugin p, string label) { return p.GroupRecords.First(g => g.Name == label); }
 
@@ -22,7 +21,7 @@ namespace TES4Translator.Tests
         [Fact]
         public void ReadsTheTreeOfObjects()
         {
-            string path = Write(Temp());
+            string path = Write(TempPath());
             var p = new Plugin(path);
             Assert.Equal(Path.GetFileName(path), p.Name);
             Assert.Equal(ObjectType.Header, p.Tes4Record.objectType);
@@ -55,7 +54,7 @@ namespace TES4Translator.Tests
         [Fact]
         public void GetStrDataGivesOneCharPerByteUpToTheZero()
         {
-            var p = new Plugin(Write(Temp()));
+            var p = new Plugin(Write(TempPath()));
             SubRecord desc = SubOf(At(Top(p, "RACE"), 0), "DESC");
             desc.SetData(new byte[] { 0x80, 0x83, 0x8A, 0, 0x41 });
             Assert.Equal("\u0080\u0083\u008A", desc.GetStrData());
@@ -69,7 +68,7 @@ namespace TES4Translator.Tests
             byte[] bytes = Rec("TES4", 0, new[] { Sub("HEDR", Pack(0.8f, 2, 0xD00)), Sub("CNAM", "Tester") })
                 .Concat(Grup("BOOK", 0, Rec("BOOK", 0x01000B01, new[] { Sub("EDID", "TestBook"), big }, 0x20)))
                 .Concat(Grup("CELL", 0, Grup(0, 2, Grup(0, 3, Rec("CELL", 0x01000D08, new[] { Sub("FULL", "Inn") }))))).ToArray();
-            string path = Temp(), saved = Temp();
+            string path = TempPath(), saved = TempPath();
             File.WriteAllBytes(path, bytes);
             var p = new Plugin(path);
             Assert.Equal(70000, SubOf(At(Top(p, "BOOK"), 0), "DATA").GetData().Length);
@@ -88,7 +87,7 @@ namespace TES4Translator.Tests
         [Fact]
         public void SetDataLengthenedIsSavedWithAllSizesRight()
         {
-            string path = Write(Temp()), saved = Temp();
+            string path = Write(TempPath()), saved = TempPath();
             var p = new Plugin(path);
             string text = "A much longer description of this race, \u0080\u008A.";
             SubOf(At(Top(p, "RACE"), 0), "DESC").SetData(text.Select(c => (byte)c).Concat(new byte[1]).ToArray());
@@ -104,8 +103,8 @@ namespace TES4Translator.Tests
         [Fact]
         public void CompressedRecordIsReadAndSavedUncompressed()
         {
-            string saved = Temp();
-            var p = new Plugin(Write(Temp()));
+            string saved = TempPath();
+            var p = new Plugin(Write(TempPath()));
             Assert.Equal("Packed Coin", SubOf(At(Top(p, "MISC"), 0), "FULL").GetStrData());
             p.Save(saved);
             byte[] bytes = File.ReadAllBytes(saved);
@@ -117,10 +116,10 @@ namespace TES4Translator.Tests
         [Fact]
         public void AFileThatIsNoPluginThrows()
         {
-            string path = Temp();
+            string path = TempPath();
             File.WriteAllText(path, "no plugin at all");
             Assert.Contains("TES4", Assert.ThrowsAny<Exception>(() => new Plugin(path)).Message);
-            File.WriteAllBytes(path, File.ReadAllBytes(Write(Temp())).Take(500).ToArray());
+            File.WriteAllBytes(path, File.ReadAllBytes(Write(TempPath())).Take(500).ToArray());
             Assert.Contains("cut short", Assert.ThrowsAny<Exception>(() => new Plugin(path)).Message);
         }
     }

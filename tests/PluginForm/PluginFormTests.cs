@@ -20,7 +20,7 @@ namespace TES4Translator.Tests
         static readonly string[] Opts = { "AutoTranslate", "AutoTranslateProposeOnly", "PluginDbProposeOnly" };
         readonly object[] saved = Opts.Select(k => S[k]).ToArray();
         readonly List<Form> forms = new List<Form>();
-        readonly string path = Write(Temp());
+        readonly string path = Write(TempPath());
         PluginForm pf;
         ListView lv, sv;
 
@@ -32,7 +32,6 @@ namespace TES4Translator.Tests
             for (int i = 0; i < Opts.Length; i++) S[Opts[i]] = saved[i];
         }
 
-        static string Temp() { return Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".esp"); }
 
         // The main database's Basic table (as DbGenerator makes it), with the given EDID/translation pairs.
         static DataSet Db(params string[] edidAndFull)
@@ -140,7 +139,7 @@ namespace TES4Translator.Tests
         [Fact]
         public void AnAllCapitalTopicAsksFirstAndNoKeepsIt()
         {
-            string caps = Temp();
+            string caps = TempPath();
             byte[] d = File.ReadAllBytes(path);
             int at = System.Text.Encoding.ASCII.GetString(d).IndexOf("Greetings");
             System.Text.Encoding.ASCII.GetBytes("GREETINGS").CopyTo(d, at);
@@ -204,7 +203,7 @@ namespace TES4Translator.Tests
                 In<Button>(f, "buttonCancel").PerformClick();
             });
             Assert.Equal("Eine dunkle Nacht.", shown);
-            string outFile = Temp();
+            string outFile = TempPath();
             pf.SavePlugin(outFile);
             Assert.Equal("Eine dunkle Nacht.", Str(Saved(outFile, "BOOK", 0), "DESC"));
         }
@@ -288,7 +287,7 @@ namespace TES4Translator.Tests
             Node("NPC_");
             Assert.True(lv.ContextMenuStrip.Items["tsMenuItemExportDialog"].Enabled);
             // As tsMenuItemExportDialog_Click and tsMenuItemExportAllDialogs_Click do after their file dialogs.
-            string one = Temp(), dir = Directory.CreateDirectory(Temp()).FullName;
+            string one = TempPath(), dir = Directory.CreateDirectory(TempPath()).FullName;
             var npc = (TesListViewItem)lv.Items[0].Tag;
             Assert.True(new DialogExport(pf.MyTreeView.Nodes[0], npc.FormId, Db()).Export(one, npc));
             Assert.True(new DialogExport(pf.MyTreeView.Nodes[0], Db()).ExportAll(dir));
@@ -305,7 +304,7 @@ namespace TES4Translator.Tests
             Node("BOOK");
             pf.RtbTranslation.Text = "Das rote Buch";
             Tool("toolStripBasicSave").PerformClick();
-            string outFile = Temp();
+            string outFile = TempPath();
             pf.SavePlugin(outFile);
             Assert.Equal(new[] { Path.GetFileName(outFile), Path.GetFileName(outFile) }, new[] { pf.Text, pf.MyTreeView.Nodes[0].Text });
             Node("MISC");
@@ -351,7 +350,7 @@ namespace TES4Translator.Tests
             S.AutoTranslateProposeOnly = true;
             var proposing = new PluginForm(path, Db("TestPackedCoin", "Vorschlag"));
             forms.Add(proposing);
-            string saved = Temp(), proposed = Temp();
+            string saved = TempPath(), proposed = TempPath();
             pf.SavePlugin(saved);
             proposing.SavePlugin(proposed);
             // M with only the extra text translated: the empty name of a BOOK is not written, the description is.
@@ -364,7 +363,7 @@ namespace TES4Translator.Tests
         [Fact]
         public void AScriptWithoutMessageNeedsNoTranslationAndStaysSoAfterReset()
         {
-            string file = Temp();
+            string file = TempPath();
             File.WriteAllBytes(file, Rec("TES4", 0, new[] { Sub("HEDR", Pack(0.8f, 1, 0)) }).Concat(Grup("SCPT", 0,
                 Rec("SCPT", 0x01000001, new[] { Sub("EDID", "Quiet"), Sub("SCTX", "scn Quiet\r\nbegin GameMode\r\nend") }))).ToArray());
             Open(file);

@@ -17,7 +17,7 @@ namespace TES4Translator.Tests
 
         public SearchTests()
         {
-            pf = new PluginForm(TestPlugin.Write(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".esp")), new DataSet());
+            pf = new PluginForm(TestPlugin.Write(TestPlugin.TempPath()), new DataSet());
             pf.Show();
             lv = (ListView)pf.Controls.Find("listViewBasicRecords", true)[0];
         }
