@@ -259,6 +259,9 @@ namespace TES4Translator.Tests
             MainForm main = Start();
             PluginForm plugin = Open(main, path);
             Translate(plugin, "TestRace", "M", "Waldelf");
+            // The program makes Projects/ and Database/ when it saves into them: both files are saved, then broken.
+            Dialogs.Modal(() => Click(main, "menuFile", "menuFileSaveProject"));
+            Dialogs.Modal(() => Click(main, "menuData", "menuDataCreatePluginDb"));
             File.WriteAllText(Path.Combine(Application.StartupPath, "Projects", Path.GetFileNameWithoutExtension(path) + ".prj"), "no xml");
             Assert.StartsWith(Rm.GetString("strProjectLoadError"), (string)Assert.Single(Dialogs.Modal(() => Click(main, "menuFile", "menuFileOpenProject"))));
             Assert.Equal("M|Waldelf", Of(plugin, "TestRace"));
