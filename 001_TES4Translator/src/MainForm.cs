@@ -878,7 +878,7 @@ namespace TES_4_Translator
         /// <param name="e"></param>
         private void appExit(object sender, EventArgs e)
         {
-            Application.Exit();
+            this.Close();
         }
 
         /// <summary>
@@ -936,7 +936,12 @@ namespace TES_4_Translator
                 childCount++;
                 PluginForm newPluginForm = new PluginForm(pluginFileName, ds);
                 // A file that did not load leaves the tree empty; its error was shown, so no window opens.
-                if (newPluginForm.MyTreeView.Nodes.Count == 0) { childCount--; newPluginForm.Dispose(); return; }
+                if (newPluginForm.MyTreeView.Nodes.Count == 0)
+                {
+                    childCount--;
+                    newPluginForm.Dispose();
+                    return;
+                }
                 // With AutoLoadProject set, a project is applied only when its file, named from
                 // the plugin's tree, already exists; otherwise nothing extra is loaded.
                 if (settings.AutoLoadProject)

@@ -116,6 +116,15 @@ namespace TES4Translator.Tests
             Menu(main, "menuFile", "menuFileClose").PerformClick();
             Assert.Empty(main.MdiChildren);
             Assert.False(Menu(main, "menuFile", "menuFileClose").Enabled);
+
+            // Exit with unsaved changes asks; No keeps the program and the window, Yes ends it.
+            main.OpenMRUFile(first);
+            ((PluginForm)main.ActiveMdiChild).IsPluginDirty = true;
+            Assert.Single(Dialogs.Modal(Menu(main, "menuFile", "menuFileExit").PerformClick, f => f.DialogResult = DialogResult.No));
+            Assert.True(main.Visible);
+            Assert.Single(main.MdiChildren);
+            Dialogs.Modal(Menu(main, "menuFile", "menuFileExit").PerformClick, f => f.DialogResult = DialogResult.Yes);
+            Assert.False(main.Visible);
         }
 
         [Fact]
