@@ -125,7 +125,7 @@ namespace TES_4_Translator
 		}
 
 		/// <summary>
-		/// Matches the RNAM form id against the plugin's RACE group first, then the Basic table;
+		/// Matches the RNAM form id against the plugin's RACE group first, then the Basic table, if there is one;
 		/// raceName stays empty when neither has it.
 		/// </summary>
 		private void GetNpcRace(TesListViewItem ThisNpc)
@@ -158,7 +158,7 @@ namespace TES_4_Translator
 				}
 			}
 			// if not found then go through the dt
-			if (raceName == "")
+			if (raceName == "" && dt != null)
 			{
 				// Column 1 of the first matching row is taken as the race name.
 				string findText = "FormID = '" + raceFormId.ToString("x8") + "'";
@@ -235,11 +235,15 @@ namespace TES_4_Translator
 		}
 
 		/// <summary>
-		/// Requires startNode. Each child is a topic whose first item supplies the topic text and
+		/// Walks startNode, when the plugin has one. Each child is a topic whose first item supplies the topic text and
 		/// editor id for every response under it.
 		/// </summary>
 		private void ProcessDialNodes()
 		{
+			if (startNode == null)
+			{
+				return;
+			}
 			foreach (TreeNode tn in startNode.Nodes)
 			{
 				TesTreeNode thisNode = (TesTreeNode)tn.Tag;

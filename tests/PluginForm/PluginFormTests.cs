@@ -295,6 +295,26 @@ namespace TES4Translator.Tests
                 "\"Wood Elf\",\"F\",\"Greetings\",Happy,50,\"Good day to you.\",\"Guten Tag.\",\"TestQuest_TestGreeting_00000d05_1\"" };
             Assert.Equal(lines, File.ReadAllLines(one));
             Assert.Equal(lines, File.ReadAllLines(Path.Combine(dir, "Anna Marie.txt")));
+
+            // An NPC whose race comes from the master file, in a plugin without dialogue, then with it and no main database.
+            byte[] plugin = Rec("TES4", 0, new[] { Sub("HEDR", Pack(0.8f, 3, 0xD00)) }).Concat(Grup("NPC_", 0, Rec("NPC_", 0x01000D01,
+                new[] { Sub("EDID", "TestNpcAnna"), Sub("FULL", "Anna Marie"), Sub("RNAM", Pack(0x00000907)) }))).ToArray();
+            byte[] dialogue = Grup("DIAL", 0, Rec("DIAL", 0x01000D04, new[] { Sub("EDID", "TestGreeting"), Sub("FULL", "Greetings") }),
+                Grup(0x01000D04, 7, Rec("INFO", 0x01000D05, new[] { Sub("CTDA", Pack(new byte[4], 1f, 72, 0x01000D01, 0, 0)),
+                    Sub("TRDT", Pack(5, 50, 0, 1)), Sub("NAM1", "Good day to you.") })));
+            File.WriteAllBytes(path, plugin);
+            Open(path);
+            Node("NPC_");
+            npc = (TesListViewItem)lv.Items[0].Tag;
+            one = TempPath();
+            Assert.False(new DialogExport(pf.MyTreeView.Nodes[0], npc.FormId, Db()).Export(one, npc));
+            Assert.False(File.Exists(one));
+            File.WriteAllBytes(path, plugin.Concat(dialogue).ToArray());
+            Open(path);
+            Node("NPC_");
+            npc = (TesListViewItem)lv.Items[0].Tag;
+            Assert.True(new DialogExport(pf.MyTreeView.Nodes[0], npc.FormId, new DataSet()).Export(one, npc));
+            Assert.Equal("\"\",\"M\",\"Greetings\",Happy,50,\"Good day to you.\",\"\",\"\"", File.ReadAllLines(one)[1]);
         }
 
         [Fact]
