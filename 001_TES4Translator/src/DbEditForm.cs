@@ -78,6 +78,14 @@ namespace TES_4_Translator
                 // An edit still open in a cell is committed before writing.
                 dataGridView.EndEdit();
                 BindingContext[ds.Tables[0]].EndCurrentEdit();
+                // The grid starts empty rows for its new-row line; those nobody typed into are not saved.
+                foreach (DataRow row in ds.Tables[0].Select("", "", DataViewRowState.Added))
+                {
+                    if (Array.TrueForAll(row.ItemArray, value => value == DBNull.Value))
+                    {
+                        row.Delete();
+                    }
+                }
                 ds.WriteXml(fileName, XmlWriteMode.WriteSchema);
                 MessageBox.Show(rm.GetString("strDatabaseSaved"), "Info", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
