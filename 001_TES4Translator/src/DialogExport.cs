@@ -125,8 +125,8 @@ namespace TES_4_Translator
 		}
 
 		/// <summary>
-		/// Matches the RNAM form id against the plugin's RACE group first, then the Basic table, if there is one;
-		/// raceName stays empty when neither has it.
+		/// Matches the RNAM form id against the plugin's RACE group first, then the Basic table if
+		/// there is one; raceName stays empty when neither has it.
 		/// </summary>
 		private void GetNpcRace(TesListViewItem ThisNpc)
 		{
@@ -235,8 +235,8 @@ namespace TES_4_Translator
 		}
 
 		/// <summary>
-		/// Walks startNode, when the plugin has one. Each child is a topic whose first item supplies the topic text and
-		/// editor id for every response under it.
+		/// Walks startNode, when the plugin has a DIAL top group. Each child is a topic whose first
+		/// item supplies the topic text and editor id for every response under it.
 		/// </summary>
 		private void ProcessDialNodes()
 		{
