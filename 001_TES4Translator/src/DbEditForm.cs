@@ -56,6 +56,7 @@ namespace TES_4_Translator
             // 
             // dataGridView
             // 
+            this.dataGridView.AllowUserToAddRows = false;
             this.dataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridView.Name = "dataGridView";
             // 
@@ -78,14 +79,6 @@ namespace TES_4_Translator
                 // An edit still open in a cell is committed before writing.
                 dataGridView.EndEdit();
                 BindingContext[ds.Tables[0]].EndCurrentEdit();
-                // The grid starts empty rows for its new-row line; those nobody typed into are not saved.
-                foreach (DataRow row in ds.Tables[0].Select("", "", DataViewRowState.Added))
-                {
-                    if (Array.TrueForAll(row.ItemArray, value => value == DBNull.Value))
-                    {
-                        row.Delete();
-                    }
-                }
                 ds.WriteXml(fileName, XmlWriteMode.WriteSchema);
                 MessageBox.Show(rm.GetString("strDatabaseSaved"), "Info", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

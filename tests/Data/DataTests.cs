@@ -172,23 +172,22 @@ namespace TES4Translator.Tests
             Assert.Equal("Das rote Buch", Full(Read(other), "TestBookOne"));
             Assert.Equal("Waldelf", Full(Read(MainXml), "TestRace"));
 
-            // Enter on the last row moves to the grid's new-row line; Save writes no empty row for it.
+            // The grid has no new-row line: one row for each row of the table, and the last row is saved in place.
             DataTable before = Read(other);
+            Assert.Equal(before.Rows.Count, edit.Controls.OfType<DataGridView>().Single().Rows.Count);
             string last = (string)before.Rows[before.Rows.Count - 1]["EDID"];
-            Save(edit, last, "Alter Turm", enter: true);
+            Save(edit, last, "Alter Turm");
             Assert.Equal(before.Rows.Count, Read(other).Rows.Count);
             Assert.Equal("Alter Turm", Full(Read(other), last));
         }
 
-        static void Save(DbEditForm edit, string editorId, string text, bool enter = false)
+        static void Save(DbEditForm edit, string editorId, string text)
         {
             DataGridView grid = edit.Controls.OfType<DataGridView>().Single();
             DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => (r.Cells["EDID"].Value as string) == editorId);
             grid.CurrentCell = row.Cells["FULL"];
             grid.BeginEdit(false);
             grid.EditingControl.Text = text;
-            // Enter moves the cursor one row down.
-            if (enter) grid.CurrentCell = grid.Rows[row.Index + 1].Cells["FULL"];
             Assert.Equal(new[] { Rm.GetString("strDatabaseSaved") }, Dialogs.Modal(edit.Controls.OfType<ToolStrip>().Single().Items[0].PerformClick));
         }
 
