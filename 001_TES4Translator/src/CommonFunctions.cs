@@ -293,7 +293,7 @@ namespace TES_4_Translator
 		public void HighLightMessage(RichTextBox rtb, bool isInitialized) {
 			isInitialized = false;
 			string selString = "";
-			int startChar = 0;
+			int startChar = -1;
 			int endChar = 0;
 			int foundChar = 0;
 			string ss;
@@ -310,9 +310,8 @@ namespace TES_4_Translator
 					rtb.SelectionBackColor = Color.Yellow;
 					rtb.SelectionColor = Color.Blue;
 					endChar = foundChar + ss.Length;
-					// startChar 0 also means "none yet", so a match at index 0 is replaced by any
-					// later match.
-					if (foundChar < startChar || startChar == 0)
+					// startChar -1 means "none yet".
+					if (foundChar < startChar || startChar == -1)
 					{
 						startChar = foundChar; selString = "message";
 					}
@@ -331,7 +330,7 @@ namespace TES_4_Translator
 					rtb.SelectionBackColor = Color.Yellow;
 					rtb.SelectionColor = Color.Blue;
 					endChar = foundChar + ss.Length;
-					if (foundChar < startChar || startChar == 0)
+					if (foundChar < startChar || startChar == -1)
 					{
 						startChar = foundChar; selString = "messagebox";
 					}
@@ -348,7 +347,7 @@ namespace TES_4_Translator
 					rtb.SelectionBackColor = Color.Yellow;
 					rtb.SelectionColor = Color.Blue;
 					endChar = foundChar + ss.Length;
-					if (foundChar < startChar || startChar == 0)
+					if (foundChar < startChar || startChar == -1)
 					{
 						startChar = foundChar; selString = "essentialdeathreload";
 					}
@@ -365,7 +364,7 @@ namespace TES_4_Translator
 					rtb.SelectionBackColor = Color.Yellow;
 					rtb.SelectionColor = Color.Blue;
 					endChar = foundChar + ss.Length;
-					if (foundChar < startChar || startChar == 0)
+					if (foundChar < startChar || startChar == -1)
 					{
 						startChar = foundChar; selString = "setactorfullname";
 					}
@@ -382,15 +381,14 @@ namespace TES_4_Translator
 					rtb.SelectionBackColor = Color.Yellow;
 					rtb.SelectionColor = Color.Blue;
 					endChar = foundChar + ss.Length;
-					if (foundChar < startChar || startChar == 0)
+					if (foundChar < startChar || startChar == -1)
 					{
 						startChar = foundChar; selString = "setcellfullname";
 					}
 				}
 			}
 			endChar = 0; foundChar = 0;
-			// A match at index 0 is never reselected here.
-			if (startChar > 0)
+			if (startChar > -1)
 			{
 				rtb.Select(startChar, selString.Length);
 			}

@@ -353,11 +353,12 @@ namespace TES_4_Translator
 						responseDataEditorId = questEditorId + "_" + activeDialogEditorId + "_" + infoEditorId + "_" +
 							     responseNumber[key].ToString();
 					}
-					wholeOutput = "\"" + raceName + "\",\"" + gender + "\",";
+					// A quote inside a field is doubled, so that it stays inside its quoted field.
+					wholeOutput = "\"" + raceName.Replace("\"", "\"\"") + "\",\"" + gender + "\",";
 					// The topic text is written only on the first response of each INFO.
 					if (key == 0)
 					{
-						wholeOutput += "\"" + activeDialog + "\",";
+						wholeOutput += "\"" + activeDialog.Replace("\"", "\"\"") + "\",";
 					}
 					else
 					{
@@ -365,8 +366,8 @@ namespace TES_4_Translator
 					}
 					wholeOutput = wholeOutput + GetEmotionType(emotionType[key]) + "," +
 						   emotionValue[key].ToString() + ",\"" +
-						   responseText[key] + "\",\"" +
-						   Translations[key] + "\",\"" +
+						   responseText[key]?.Replace("\"", "\"\"") + "\",\"" +
+						   Translations[key]?.Replace("\"", "\"\"") + "\",\"" +
 						   responseDataEditorId + "\"" + Environment.NewLine;
 					output += wholeOutput;
 					responseDataEditorId = "";

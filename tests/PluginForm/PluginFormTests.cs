@@ -282,7 +282,7 @@ namespace TES4Translator.Tests
         {
             Open(path);
             Node("DIAL Top", "DIAL", "INFO [1]");
-            pf.RtbTranslation.Text = "Guten Tag.";
+            pf.RtbTranslation.Text = "Sag \"Guten Tag.\"";
             Tool("toolStripBasicSave").PerformClick();
             Node("NPC_");
             Assert.True(lv.ContextMenuStrip.Items["tsMenuItemExportDialog"].Enabled);
@@ -292,7 +292,7 @@ namespace TES4Translator.Tests
             Assert.True(new DialogExport(pf.MyTreeView.Nodes[0], npc.FormId, Db()).Export(one, npc));
             Assert.True(new DialogExport(pf.MyTreeView.Nodes[0], Db()).ExportAll(dir));
             var lines = new[] { "\"Race\",\"Gender\",\"Topic\",\"Emotion\",\"Emotion value\",\"Response\",\"Translation\",\"Sound file\"",
-                "\"Wood Elf\",\"F\",\"Greetings\",Happy,50,\"Good day to you.\",\"Guten Tag.\",\"TestQuest_TestGreeting_00000d05_1\"" };
+                "\"Wood Elf\",\"F\",\"Greetings\",Happy,50,\"Good day to you.\",\"Sag \"\"Guten Tag.\"\"\",\"TestQuest_TestGreeting_00000d05_1\"" };
             Assert.Equal(lines, File.ReadAllLines(one));
             Assert.Equal(lines, File.ReadAllLines(Path.Combine(dir, "Anna Marie.txt")));
 
