@@ -104,9 +104,9 @@ namespace TES_4_Translator
                     }
                     if (find_pos != -1)
                     {
-                        // Shift is in characters, not encoded bytes, so the group length stays
-                        // correct only when the output encoding uses one byte per character.
-                        str_len_shift = chg_string[find_pos].Length - Org_string[find_pos].Length;
+                        // Shift is in encoded bytes, measured against this occurrence's original
+                        // text, so a repeated string shifts its own group too.
+                        str_len_shift = ExtSetting.OutputEncoding.GetBytes(chg_string[find_pos]).Length - find_len;
                         add_shift += str_len_shift;
                         
                         if (new_group_pos == -1)
@@ -116,15 +116,21 @@ namespace TES_4_Translator
 
                         Org_string[find_pos] = chg_string[find_pos];
                     }
-                    else
+                    else if (find_len != -1)
                     {
-                        new_group_pos = push_to_new_data(compare_string, ref new_data_part, old_group_pos);
+                        if (new_group_pos == -1)
+                            new_group_pos = push_to_new_data(compare_string, ref new_data_part, old_group_pos);
+                        else
+                            push_to_new_data(compare_string, ref new_data_part, old_group_pos);
                     }
                     
                     // Skips the 2-byte length prefix and the string bytes, e.g. "Hello" with 5
-                    // bytes moves the cursor 7.
-                    this.find_pos += find_len + 2;
-                    start_pos = this.find_pos;
+                    // bytes moves the cursor 7; an empty string is left in the copied bytes.
+                    if (find_len != -1)
+                    {
+                        this.find_pos += find_len + 2;
+                        start_pos = this.find_pos;
+                    }
                 }
                 else
                 {
