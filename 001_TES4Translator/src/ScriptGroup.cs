@@ -69,9 +69,8 @@ namespace TES_4_Translator
         public void ScriptCutString()
         {
             StringGroup = new List<int>();
-            // Splitting on CR and LF separately yields an empty entry between them, so a CRLF
-            // source gains an extra blank line when written back.
-            string[] text_line = OrgScriptText.Split(new char[] { '\r', '\n' });
+            // CRLF, CR and LF each end one line, so a CRLF source gains no blank lines.
+            string[] text_line = OrgScriptText.Split(new string[] { "\r\n", "\r", "\n" }, StringSplitOptions.None);
 
             OrgScriptParts = new List<string>();
             ScriptString = new List<string>();
@@ -148,9 +147,9 @@ namespace TES_4_Translator
 
             bool ref_string;
 
-            // A single trailing character is dropped rather than parsed, since the loop needs at
-            // least two characters to hold a quote.
-            while (text_parse.Length > 1)
+            // The loop ends when no quote is left; the rest of the line, even an empty one, is
+            // then kept with its line end.
+            while (true)
             {
                 str_id_pos = text_parse.IndexOf('\"');
                 if (str_id_pos > -1)
@@ -161,7 +160,7 @@ namespace TES_4_Translator
                     if (temp_string.IndexOf(';') > -1)
                     {
                         OrgScriptParts.Add(text_parse + "\r\n");
-                        return;
+                        break;
                     }
                     
                     OrgScriptParts.Add(temp_string);
@@ -210,7 +209,7 @@ namespace TES_4_Translator
                             }
                         }
                         else
-                            if (temp_string.Length > 0) OrgScriptParts.Add("\"" + temp_string + "\"");
+                            OrgScriptParts.Add("\"" + temp_string + "\"");
 
                         FullStringGroup.Add(temp_string);
                         FullStringGroupIndex.Add(GroupIndex);
