@@ -31,7 +31,7 @@ namespace TES_4_Translator
         public static string Title;
 
 
-        public static StrIndex LanguageData;
+        public static StrIndex LanguageData = new StrIndex();
 
         public static StrIndex ObjectType;
 
@@ -325,12 +325,13 @@ namespace TES_4_Translator
             if (Directory.Exists(path) && File.Exists(filename))
             {
                 DataSet ds = new DataSet();
-                FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read);
-                XmlTextReader xmlReader = new XmlTextReader(fs);
-                // XMLからDataSetにデータをインポート
-                ds.ReadXml(xmlReader, XmlReadMode.ReadSchema);
-                xmlReader.Close();
-                fs.Close();
+                using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    XmlTextReader xmlReader = new XmlTextReader(fs);
+                    // XMLからDataSetにデータをインポート
+                    ds.ReadXml(xmlReader, XmlReadMode.ReadSchema);
+                    xmlReader.Close();
+                }
                 // DataSetの中からDataTableを取得
                 if (ds.Tables["Nouns"] != null && ds.Tables["Nouns"].Rows.Count > 0)
                 {
@@ -366,7 +367,8 @@ namespace TES_4_Translator
             string path = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
             var LanguageDataPath = Path.Combine(path, @"UI Language");
             // If the selected language file does not exist, the selection is cleared and
-            // LanguageData keeps its earlier contents, which may still be null.
+            // LanguageData keeps its earlier contents, at first an empty table that gives each key
+            // back as it is.
             if (File.Exists(Path.Combine(LanguageDataPath, SelectLanguage)))
             {
                 var lang = new INI_RW.IniFile(Path.Combine(LanguageDataPath, SelectLanguage));
@@ -647,10 +649,8 @@ namespace TES_4_Translator
         public static string TranslateText(string input)
         {
             var Setting = Properties.Settings.Default;
-            // The input is UTF-8 percent-encoded and then upper-cased, so hex escapes such as %e3
-            // become %E3; the upper-casing also changes the case of any letters that UrlEncode
-            // leaves as they are.
-            string temp = HttpUtility.UrlEncode(input, Encoding.GetEncoding("utf-8")).ToUpper();
+            // The input is UTF-8 percent-encoded; its letters keep their case.
+            string temp = HttpUtility.UrlEncode(input, Encoding.GetEncoding("utf-8"));
             // GoogleURL is a format string that takes the source language, the target language and
             // the encoded text as {0}, {1} and {2}, in that order.
             string url = string.Format(Setting.GoogleURL, Setting.GoogleTsource, Setting.GoogleTtarget, temp);
@@ -739,7 +739,9 @@ namespace TES_4_Translator
                         if (MC_search_text.Count == 1)
                         {
                             // 置換候補が単独の場合は、文字列内の文字列に対して全体的に部分一致チェック
-                            source = System.Text.RegularExpressions.Regex.Replace(source, @"\b" + search_text + @"(?=\W)", dr[1].ToString().Trim(), System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                            // The entry is matched as literal text, also as the last word, and a '$' in
+                            // the replacement is kept as it is.
+                            source = System.Text.RegularExpressions.Regex.Replace(source, @"\b" + System.Text.RegularExpressions.Regex.Escape(search_text) + @"(?!\w)", dr[1].ToString().Trim().Replace("$", "$$"), System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                         }
                         else
                         {
@@ -800,12 +802,17 @@ namespace TES_4_Translator
                 return;
             }
             int count = 0;
+            // The word positions come from the text before any replacement. shift is how far the
+            // text after the last replaced span has moved, and words before last_end lie inside a
+            // span already replaced.
+            int shift = 0;
+            int last_end = 0;
             foreach (System.Text.RegularExpressions.Match match in MC_source)
             {
                 // Words are compared case-insensitively one by one. count is the index of the
                 // current source word, so count + i is the source word that must equal the i-th
                 // word of the phrase.
-                if (search_matches[0].Value.ToLower() == match.Value.ToLower())
+                if (match.Index >= last_end && search_matches[0].Value.ToLower() == match.Value.ToLower())
                 {
                     int index_start = match.Index;
                     int index_end = 0;
@@ -841,8 +848,10 @@ namespace TES_4_Translator
                         }
                         else
                         {
-                            source = source.Remove(index_start, index_end - index_start);
-                            source = source.Insert(index_start, replace);
+                            source = source.Remove(index_start + shift, index_end - index_start);
+                            source = source.Insert(index_start + shift, replace);
+                            shift += replace.Length - (index_end - index_start);
+                            last_end = index_end;
                         };
                     }
                 }
