@@ -95,6 +95,7 @@ namespace TES_4_Translator
 				else {
 					string s1 = s.FinderKeys[19];
 					s.FinderKeys.Remove(s1);
+					s.FinderKeys.Add(Search_value);
 				}
 				s.Save();
 			}
@@ -112,6 +113,7 @@ namespace TES_4_Translator
 					else {
 						string s1 = s.ReplaceKeys[19];
 						s.ReplaceKeys.Remove(s1);
+						s.ReplaceKeys.Add(Replace_value);
 					}
 					s.Save();
 				}
@@ -144,6 +146,7 @@ namespace TES_4_Translator
 				else {
 					string s1 = s.FinderKeys[19];
 					s.FinderKeys.Remove(s1);
+					s.FinderKeys.Add(Search_value);
 				}
 				s.Save();
 			}
@@ -193,13 +196,15 @@ namespace TES_4_Translator
 		}
 
 		/// <summary>
-		/// Starts from the tree selection each time. In replace mode the current item is tested
-		/// first, so a selected match is replaced before the search moves on.
+		/// Starts from the tree selection each time, and replace-all from the top. In single
+		/// replace the current item is tested first, so a selected match is replaced before the
+		/// search moves on.
 		/// </summary>
 		private bool SearchText(TreeView tv)
 		{
 			tn = tv.SelectedNode;
-			if (replace_type != ReplaceType.none)	// Single or Next
+			int count = 0;
+			if (replace_type != ReplaceType.none && replace_type != ReplaceType.all)	// Single or Next
 			{
 				if (ItemSearchText())
 				{
@@ -208,9 +213,15 @@ namespace TES_4_Translator
 				}
 			}
 			else if (replace_type == ReplaceType.all)
+			{
+				// Replace-all starts at the first item of the first node. ListMove steps past the
+				// item it starts on, so that item is tried here.
 				tn = tv.Nodes[0].Nodes[0];
+				ItemIndex = 0;
+				if (((TesTreeNode)tn.Tag).TesListViewItems.Count > 0 && ItemSearchText())
+					count++;
+			}
 
-			int count = 0;
 			while (ListMove())
 			{
 				bool hit = ItemSearchText();
@@ -565,7 +576,14 @@ namespace TES_4_Translator
 					// otherwise from the original. The result always goes into the translation.
 					if (search_mode.TranslatedText) val = tlvi.TranslatedText;
 					else val = tlvi.OriginalText;
-					val = val.Replace(search_value, replace_value);
+					// Without MatchCase the term is replaced in any letter case. A match found only
+					// in another field, or across the joined fields, leaves the text as it is; then
+					// nothing is written and the item does not count as replaced.
+					string replaced;
+					if (MatchCase) replaced = val.Replace(search_value, replace_value);
+					else replaced = Regex.Replace(val, Regex.Escape(search_value), replace_value.Replace("$", "$$"), RegexOptions.IgnoreCase);
+					if (replaced == val) return false;
+					val = replaced;
 					tlvi.TranslatedText = val;
 					if (tlvi.TranslatedText.Length == replace_value.Length) {
 						tlvi.TranslationState = "M";
