@@ -574,9 +574,9 @@ namespace TES_4_Translator
             int subCount = 0;
             String prefix = "";
 
-            // The loop stops one short of the end so that Objects[i + 1] below is always in range.
-            // Each topic record may be followed by a group that holds its sub-records.
-            for (int i = 0; i < ((GroupRecord)r).Objects.Count - 1; i++)
+            // Each topic record may be followed by a group that holds its sub-records. The last
+            // topic may have none, so Objects[i + 1] below is read only while it is in range.
+            for (int i = 0; i < ((GroupRecord)r).Objects.Count; i++)
             {
                 TreeNode tn2 = new TreeNode(((GroupRecord)r).Objects[i].Name);
                 TesTreeNode ttn2 = new TesTreeNode(((GroupRecord)r).Objects[i], settings, basisDs, cf);
@@ -589,7 +589,7 @@ namespace TES_4_Translator
 
                     // This is read only when the topic has items, so a topic with no items leaves
                     // its following group to be visited as if it were a topic.
-                    BaseRecord r2 = ((GroupRecord)r).Objects[i+1];
+                    BaseRecord r2 = i + 1 < ((GroupRecord)r).Objects.Count ? ((GroupRecord)r).Objects[i+1] : null;
 
 
 

@@ -393,5 +393,20 @@ namespace TES4Translator.Tests
             Menu("tsMenuItemReset");
             Assert.Equal("-", Row(0, sv)[0]);
         }
+
+        [Fact]
+        public void ATopicWithoutResponsesAtTheEndOfTheDialogueIsListed()
+        {
+            string file = TempPath();
+            File.WriteAllBytes(file, Rec("TES4", 0, new[] { Sub("HEDR", Pack(0.8f, 4, 0)) }).Concat(Grup("DIAL", 0,
+                Rec("DIAL", 0x01000001, new[] { Sub("EDID", "TestGreeting"), Sub("FULL", "Greetings") }),
+                Grup(0x01000001, 7, Rec("INFO", 0x01000002, new[] { Sub("TRDT", Pack(0, 0, 0, 1)), Sub("NAM1", "Hello.") })),
+                Rec("DIAL", 0x01000003, new[] { Sub("EDID", "TestFarewell"), Sub("FULL", "Farewell") }))).ToArray());
+            Open(file);
+            TreeNode dial = Node("DIAL Top");
+            Assert.Equal(new[] { "DIAL [1]", "DIAL [0]" }, dial.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            pf.MyTreeView.SelectedNode = dial.LastNode;
+            Assert.Equal(new[] { "X", "TestFarewell", "Farewell", "" }, Row(0));
+        }
     }
 }
