@@ -129,8 +129,9 @@ namespace TES_4_Translator
                 // store the plugin handle with the node
                 tn.Tag = p;
                     
-                // Now populate all the child nodes
-                CreateTree(p, tn);
+                // Now populate all the child nodes; a tree that failed to build is not shown
+                if (!CreateTree(p, tn))
+                    return false;
 
                 // Finally add all created nodes to the treeview
                 tv.Nodes.Add(tn);
@@ -168,10 +169,12 @@ namespace TES_4_Translator
                 if (gr.HierarchicalGroup)
                 {
 
+                    int nodeCount = tn.Nodes.Count;
                     HandleHierachicalGroups(gr, tn);
-                    // This appends the child count to the most recently added top node, such as
-                    // the DIAL, WRLD or CELL node the call above attached.
-                    tn.LastNode.Text += " [" + tn.LastNode.Nodes.Count.ToString() + "]";
+                    // This appends the child count to the DIAL, WRLD or CELL node the call above
+                    // attached, and to no node when it attached none.
+                    if (tn.Nodes.Count > nodeCount)
+                        tn.LastNode.Text += " [" + tn.LastNode.Nodes.Count.ToString() + "]";
 
                 }
                 else
@@ -557,10 +560,11 @@ namespace TES_4_Translator
                     if (tn1.Nodes.Count > 0)
                     {
                         tn.Nodes.Add(tn1);
-                        // Here the parent's label gets the count of typed sub-groups, not of
-                        // records. Each call with a non-empty group appends another bracket to the
-                        // label.
-                        tn.Text += " [" + tn1.Nodes.Count + "]";
+                        // Here the parent's label gets one bracket with the total of the nodes
+                        // under all its typed sub-groups, so a later call replaces the bracket.
+                        int total = 0;
+                        foreach (TreeNode n in tn.Nodes) total += n.Nodes.Count;
+                        tn.Text = tn.Text.Split(new string[] { " [" }, StringSplitOptions.None)[0] + " [" + total + "]";
                     }
                     break;
             }
