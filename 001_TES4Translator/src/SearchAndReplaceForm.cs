@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Resources;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using TES4Plugin;
 
@@ -18,6 +19,10 @@ namespace TES_4_Translator {
         /// Decides whether Search and Replace continue from the current match.
         /// </summary>
         private object lastSender;
+        /// <summary>
+        /// The node index counts in, so a search in another node starts at its first item.
+        /// </summary>
+        private TreeNode lastNode;
         private ResourceManager rm;
         private PluginForm pForm;
         private bool endOfList;
@@ -112,7 +117,7 @@ namespace TES_4_Translator {
         private void textBoxSearch_TextChanged(object sender, EventArgs e) {
             // An empty search text disables replacing as well.
             this.buttonSearch.Enabled = (this.textBoxSearch.Text != "");
-            this.textBoxReplace.Enabled = (this.textBoxSearch.Text != "");
+            this.textBoxReplace.Enabled = (this.textBoxSearch.Text != "" && this.cmbArea.SelectedIndex == 0);
             this.buttonReplace.Enabled = (this.textBoxReplace.Text != "" && textBoxReplace.Enabled);
             this.buttonReplaceAll.Enabled = (this.textBoxReplace.Text != "" && this.textBoxReplace.Enabled);
         }
@@ -177,13 +182,15 @@ namespace TES_4_Translator {
                     this.index = this.rtb.Find(this.textBoxSearch.Text, start, RichTextBoxFinds.WholeWord);
                     if(this.index > -1) {
                         this.rtb.Select(this.index, this.textBoxSearch.Text.Length);
-                        this.rtb.SelectedText = this.rtb.SelectedText.Replace(this.textBoxSearch.Text, this.textBoxReplace.Text);
+                        this.rtb.SelectedText = this.textBoxReplace.Text;
                         // Resume after the inserted text so it is not matched again. A match at 5
                         // replaced by "cats" resumes at 9.
                         start = this.index + this.textBoxReplace.Text.Length;
                         replacedCounter++;
                     }
                 }
+                // The next Search starts again from the top.
+                this.index = 0;
                 MessageBox.Show(replacedCounter.ToString() + " " + this.rm.GetString("strEntriesReplaced"), "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
             } catch { }
         }
@@ -191,13 +198,15 @@ namespace TES_4_Translator {
         private void SearchInActiveNode(object sender) {
             TreeNode tn = this.tv.SelectedNode;
             TesTreeNode ttn = (TesTreeNode)tn.Tag;
+            if(tn != this.lastNode) {
+                this.index = 0;
+                this.lastNode = tn;
+            }
             try {
+                // endOfList stays set when no item from index to the end matches. The block
+                // below then shows the message and wraps index to 0.
+                this.endOfList = true;
                 for(int i = this.index; i <= ttn.TesListViewItems.Count - 1; i++) {
-                    // endOfList is set on reaching the last item, whether or not it matches. The
-                    // block below then shows the message and wraps index to 0.
-                    if(i == ttn.TesListViewItems.Count - 1) {
-                        this.endOfList = true;
-                    }
                     TesListViewItem tlvi = (TesListViewItem)ttn.TesListViewItems[i];
                     string textOriginal = "";
                     string textTranslated = "";
@@ -209,10 +218,10 @@ namespace TES_4_Translator {
                         textOriginal = tlvi.OriginalText.ToLower();
                         textTranslated = tlvi.TranslatedText.ToLower();
                     }
-                    // Matching ignores case, but Replace below does not, so a match that differs
-                    // only in case is copied unchanged.
+                    // Matching ignores case, and so does Replace below.
                     if(textOriginal.Contains(this.textBoxSearch.Text.ToLower()) ||
                         textTranslated.Contains(this.textBoxSearch.Text.ToLower())) {
+                        this.endOfList = false;
                         tlvi.MyListViewItem.Selected = true;
                         tlvi.MyListViewItem.EnsureVisible();
                         this.index = i + 1;
@@ -223,7 +232,7 @@ namespace TES_4_Translator {
                             } else {
                                 textToReplace = tlvi.OriginalText;
                             }
-                            textToReplace = textToReplace.Replace(this.textBoxSearch.Text, this.textBoxReplace.Text);
+                            textToReplace = Regex.Replace(textToReplace, Regex.Escape(this.textBoxSearch.Text), m => this.textBoxReplace.Text, RegexOptions.IgnoreCase);
                             tlvi.TranslatedText = textToReplace;
                             // The state is "M" only when the result is as long as the replacement
                             // text, otherwise "P". For example, "Sword" replaced by "Schwert"
@@ -257,7 +266,7 @@ namespace TES_4_Translator {
                     if(this.index >= 0) {
                         this.rtb.Select(this.index, this.textBoxSearch.Text.Length);
                         if(sender == this.buttonReplace && this.checkBoxReplace.Checked) {
-                            this.rtb.SelectedText = this.rtb.SelectedText.Replace(this.textBoxSearch.Text, this.textBoxReplace.Text);
+                            this.rtb.SelectedText = this.textBoxReplace.Text;
                         }
                     }
                 } else {

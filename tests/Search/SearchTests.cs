@@ -55,6 +55,11 @@ namespace TES4Translator.Tests
             Assert.Equal("The search text was not found.", Click("buttonSearch"));
             Click("buttonSearch");
             Assert.Equal("TestBookOne", Selected());
+            // Another node is searched from its first entry.
+            Open("GMST");
+            Set("textBoxSearch", "welcome");
+            Assert.Null(Click("buttonSearch"));
+            Assert.Equal("sGreetingText", Selected());
         }
 
         [Fact]
@@ -68,6 +73,12 @@ namespace TES4Translator.Tests
             Click("buttonReplace");
             Assert.Equal(new[] { "The Blue Book", "", "" }, Column(3));
             Assert.Equal(new[] { "P", "X", "X" }, Column(0));
+            // Replace ignores case as the search does.
+            Set("textBoxSearch", "RED");
+            Set("textBoxReplace", "Green");
+            Click("buttonSearch");
+            Click("buttonReplace");
+            Assert.Equal(new[] { "The Blue Book", "The Green Book", "" }, Column(3));
 
             Set("textBoxSearch", "The Red Book");
             Set("textBoxReplace", "Das rote Buch");
@@ -128,6 +139,11 @@ namespace TES4Translator.Tests
             Assert.Equal("the cat saw a dog in the cathedral", rtb.Text);
             Assert.Equal("1 entries replaced.", Click("buttonReplaceAll"));
             Assert.Equal("the dog saw a dog in the cathedral", rtb.Text);
+            // Replace All ignores case as Find does.
+            Set("textBoxSearch", "DOG");
+            Set("textBoxReplace", "cow");
+            Assert.Equal("2 entries replaced.", Click("buttonReplaceAll"));
+            Assert.Equal("the cow saw a cow in the cathedral", rtb.Text);
         }
 
         [Fact]
