@@ -519,7 +519,13 @@ namespace TES_4_Translator
 			isDirty = true;
 			toolStripBasicSave.Enabled = true;
 
-			TesTreeNode ttn = (TesTreeNode)treeViewTyp.SelectedNode.Tag;
+			// Before a node is chosen there is no selected node, and the root's tag is the plugin
+			// rather than a TesTreeNode; both leave Save All off.
+			TesTreeNode ttn = null;
+			if (treeViewTyp.SelectedNode != null && treeViewTyp.SelectedNode.Level > 0)
+			{
+				ttn = (TesTreeNode)treeViewTyp.SelectedNode.Tag;
+			}
 			if (ttn != null)
 			{
 				// Save All is offered only when the selected node holds more than one entry.

@@ -96,10 +96,13 @@ namespace TES4Translator.Tests
         public void BrowseShowsTypesWithCountsEntriesByStateAndIdsInTheStatusBar()
         {
             Open(path);
+            pf.RtbTranslation.Text = "typed before a type is chosen";
             Assert.Equal(new[] { "TES4", "GMST [2]", "RACE [1]", "BOOK [3]", "MISC [1]", "SPEL [2]", "QUST [3]", "NPC_ [1]", "SCPT [1]",
                 "DIAL Top Group [1]", "CELL Top Group [1]", "WRLD Top Group [2]" }, pf.MyTreeView.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
             pf.MyTreeView.SelectedNode = pf.MyTreeView.Nodes[0];
             Assert.Equal(new TES4Plugin.Plugin(path).GetDesc(), Status(0));
+            pf.RtbTranslation.Text = "typed at the root";
+            Assert.False(Tool("toolStripBasicSaveAll").Enabled);
             Node("BOOK");
             Assert.Equal(new[] { "X", "TestBookOne", "The Red Book", "" }, Row(0));
             Assert.Equal(S.NotTranslatedColor, lv.Items[0].BackColor);
