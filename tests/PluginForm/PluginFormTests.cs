@@ -235,6 +235,8 @@ namespace TES4Translator.Tests
             search.Controls.Find("textBoxSearch", true)[0].Text = "GameMode";
             ((Button)search.Controls.Find("buttonSearch", true)[0]).PerformClick();
             Assert.Equal("GameMode", pf.RtbScript.SelectedText);
+            sv.Items[0].Selected = false;
+            Assert.Empty(Dialogs.Modal(() => Tool("toolStripTextScriptCompare").PerformClick()));
         }
 
         [Fact]
