@@ -1052,7 +1052,7 @@ namespace TES_4_Translator
 		private void listViewBasicRecords_KeyDown(object sender, KeyEventArgs e)
 		{
 
-			if (e.KeyCode == Keys.Return)
+			if (e.KeyCode == Keys.Return && listViewBasicRecords.SelectedItems.Count > 0)
 			{
 				if (listViewBasicRecords.SelectedItems[0].Index < (listViewBasicRecords.Items.Count -1))
 				{
@@ -1063,9 +1063,12 @@ namespace TES_4_Translator
 				{
 
 					// Enter on the last entry hands focus back to the tree and advances to the
-					// next visible node.
+					// next visible node; after the last node the selection stays where it is.
 					this.treeViewTyp.Select();
-					this.treeViewTyp.SelectedNode = this.treeViewTyp.SelectedNode.NextVisibleNode;
+					if (this.treeViewTyp.SelectedNode.NextVisibleNode != null)
+					{
+						this.treeViewTyp.SelectedNode = this.treeViewTyp.SelectedNode.NextVisibleNode;
+					}
 				}
 				
 			}
@@ -1074,7 +1077,7 @@ namespace TES_4_Translator
 		private void listViewScript_KeyDown(object sender, KeyEventArgs e)
 		{
 
-			if (e.KeyCode == Keys.Return)
+			if (e.KeyCode == Keys.Return && listViewScript.SelectedItems.Count > 0)
 			{
 				if (listViewScript.SelectedItems[0].Index < (listViewScript.Items.Count - 1))
 				{
@@ -1086,7 +1089,10 @@ namespace TES_4_Translator
 				{
 
 					this.treeViewTyp.Select();
-					this.treeViewTyp.SelectedNode = this.treeViewTyp.SelectedNode.NextVisibleNode;
+					if (this.treeViewTyp.SelectedNode.NextVisibleNode != null)
+					{
+						this.treeViewTyp.SelectedNode = this.treeViewTyp.SelectedNode.NextVisibleNode;
+					}
 				}
 			}
 		}

@@ -275,6 +275,20 @@ namespace TES4Translator.Tests
             lv.Items[2].Selected = true;
             Key(lv, Keys.Return);
             Assert.StartsWith("MISC", pf.MyTreeView.SelectedNode.Text);
+            lv.Items[0].Selected = false;
+            Key(lv, Keys.Return);
+            Assert.StartsWith("MISC", pf.MyTreeView.SelectedNode.Text);
+            Node("SCPT");
+            sv.Items[0].Selected = false;
+            Key(sv, Keys.Return);
+            Assert.StartsWith("SCPT", pf.MyTreeView.SelectedNode.Text);
+            // Enter on the last entry of the last node keeps that node, so the entry can still be translated.
+            Node("WRLD Top", "World children", "REFR");
+            Key(lv, Keys.Return);
+            Assert.StartsWith("REFR", pf.MyTreeView.SelectedNode.Text);
+            pf.RtbTranslation.Text = "Alter Turm";
+            Key(pf.RtbTranslation, Keys.Return);
+            Assert.Equal(new[] { "M", "Alter Turm" }, new[] { Row(0)[0], Row(0)[3] });
             Node("BOOK");
             Raise(lv, "OnColumnClick", new ColumnClickEventArgs(1));
             Assert.Equal(new[] { "TestBookGone", "TestBookOne", "TestBookTwo" }, Ids("BOOK"));
