@@ -695,9 +695,11 @@ namespace TES_4_Translator
 
 		public void SavePlugin()
 		{
-			// The dirty flag is cleared whatever SavePlugin returns.
-			pw.SavePlugin(fileName, treeViewTyp);
-			IsPluginDirty = false;
+			// The dirty flag is cleared only when saving succeeds.
+			if (pw.SavePlugin(fileName, treeViewTyp))
+			{
+				IsPluginDirty = false;
+			}
 		}
 
 		public void SavePlugin(string NewFileName)
