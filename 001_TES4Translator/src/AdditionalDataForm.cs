@@ -51,6 +51,8 @@ namespace TES_4_Translator {
             }
             cf.HighLightMessage(rtbOriginalText,isInitialized);
             cf.HighLightMessage(rtbTranslatedText,isInitialized);
+            // Filling the boxes above raised TextChanged; only the user's edits count.
+            translated = false;
         }
         /// <summary>
         /// Cut, Copy and Paste always act on the translation box; the original box is read-only.

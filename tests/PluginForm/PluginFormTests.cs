@@ -209,6 +209,11 @@ namespace TES4Translator.Tests
             string outFile = TempPath();
             pf.SavePlugin(outFile);
             Assert.Equal("Eine dunkle Nacht.", Str(Saved(outFile, "BOOK", 0), "DESC"));
+            // Closed without an edit (as from the title bar), the entry stays untranslated.
+            lv.Items[1].Selected = true;
+            Dialogs.Modal(() => Tool("toolStripBasicAdditionalData").PerformClick());
+            Assert.Equal("X", Row(1)[0]);
+            Assert.False(pf.IsPluginDirty);
         }
 
         [Fact]
