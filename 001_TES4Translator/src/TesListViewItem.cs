@@ -109,9 +109,9 @@ namespace TES_4_Translator
                 if (tlvStandardText != null)
                 {
                     tlvStandardText.TranslatedText = value;
-                    // A count of 3 passes this check but has no index 3; rows built by the Read
-                    // methods either add all four columns or none beyond the state.
-                    if (listViewItem.SubItems.Count > 2)
+                    // A DESC, NAM1 or RDMP text without an editor id gives a row of three
+                    // columns, which has no index 3.
+                    if (listViewItem.SubItems.Count > 3)
                     {
                         listViewItem.SubItems[3].Text = value;
                     }
@@ -700,9 +700,13 @@ namespace TES_4_Translator
         {
             TesListViewSubItem tlvStandardText;
             tesListViewSubItems.TryGetValue(SubItemType.StandardText, out tlvStandardText); ;
-            // Only for rows that hold standard text; otherwise this throws.
+            // Only for rows that hold standard text; otherwise this throws. A row of three
+            // columns has no translation column to mirror it.
             tlvStandardText.TranslatedText = TranslatedText;
-            listViewItem.SubItems[3].Text = TranslatedText;
+            if (listViewItem.SubItems.Count > 3)
+            {
+                listViewItem.SubItems[3].Text = TranslatedText;
+            }
             activeLv.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
         }
 

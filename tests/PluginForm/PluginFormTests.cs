@@ -271,6 +271,23 @@ namespace TES4Translator.Tests
         }
 
         [Fact]
+        public void ATextWithoutEditorIdIsTranslatedSavedAndReset()
+        {
+            string file = TempPath(), outFile = TempPath();
+            File.WriteAllBytes(file, Rec("TES4", 0, new[] { Sub("HEDR", Pack(0.8f, 1, 0)) }).Concat(Grup("BOOK", 0,
+                Rec("BOOK", 0x01000001, new[] { Sub("DESC", "A note.") }))).ToArray());
+            Open(file);
+            Node("BOOK");
+            pf.RtbTranslation.Text = "Ein Zettel.";
+            Key(pf.RtbTranslation, Keys.Return);
+            Assert.Equal("M", Row(0)[0]);
+            pf.SavePlugin(outFile);
+            Assert.Equal("Ein Zettel.", Str(Saved(outFile, "BOOK", 0), "DESC"));
+            Menu("tsMenuItemReset");
+            Assert.Equal("X", Row(0)[0]);
+        }
+
+        [Fact]
         public void EnterWalksTheListAndBackToTheTreeAndAColumnClickSorts()
         {
             Open(path);
