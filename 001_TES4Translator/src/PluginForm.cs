@@ -484,18 +484,21 @@ namespace TES_4_Translator
 
 		private void listViewScript_DoubleClick(object sender, EventArgs e)
 		{
-			TesListViewItem tlvi = (TesListViewItem)listViewScript.SelectedItems[0].Tag;
-
-			// The current editor text is passed rather than the stored translation, so unsaved
-			// edits take part in the comparison. The compare toolbar button calls this handler
-			// too.
-			AdditionalDataForm adf = new AdditionalDataForm(tlvi.OriginalScript, rtbScript.Text, true);
-			adf.ShowDialog(this);
-			if (adf.translated)
+			if (listViewScript.SelectedItems.Count > 0)
 			{
-				rtbScript.Text = adf.TranslatedText;
-				tlvi.TranslationState = "M";
-				IsPluginDirty = true;
+				TesListViewItem tlvi = (TesListViewItem)listViewScript.SelectedItems[0].Tag;
+
+				// The current editor text is passed rather than the stored translation, so unsaved
+				// edits take part in the comparison. The compare toolbar button calls this handler
+				// too.
+				AdditionalDataForm adf = new AdditionalDataForm(tlvi.OriginalScript, rtbScript.Text, true);
+				adf.ShowDialog(this);
+				if (adf.translated)
+				{
+					rtbScript.Text = adf.TranslatedText;
+					tlvi.TranslationState = "M";
+					IsPluginDirty = true;
+				}
 			}
 		}
 
@@ -519,7 +522,13 @@ namespace TES_4_Translator
 			isDirty = true;
 			toolStripBasicSave.Enabled = true;
 
-			TesTreeNode ttn = (TesTreeNode)treeViewTyp.SelectedNode.Tag;
+			// Before a node is chosen there is no selected node, and the root's tag is the plugin
+			// rather than a TesTreeNode; both leave Save All off.
+			TesTreeNode ttn = null;
+			if (treeViewTyp.SelectedNode != null && treeViewTyp.SelectedNode.Level > 0)
+			{
+				ttn = (TesTreeNode)treeViewTyp.SelectedNode.Tag;
+			}
 			if (ttn != null)
 			{
 				// Save All is offered only when the selected node holds more than one entry.
@@ -686,9 +695,11 @@ namespace TES_4_Translator
 
 		public void SavePlugin()
 		{
-			// The dirty flag is cleared whatever SavePlugin returns.
-			pw.SavePlugin(fileName, treeViewTyp);
-			IsPluginDirty = false;
+			// The dirty flag is cleared only when saving succeeds.
+			if (pw.SavePlugin(fileName, treeViewTyp))
+			{
+				IsPluginDirty = false;
+			}
 		}
 
 		public void SavePlugin(string NewFileName)
@@ -1043,7 +1054,7 @@ namespace TES_4_Translator
 		private void listViewBasicRecords_KeyDown(object sender, KeyEventArgs e)
 		{
 
-			if (e.KeyCode == Keys.Return)
+			if (e.KeyCode == Keys.Return && listViewBasicRecords.SelectedItems.Count > 0)
 			{
 				if (listViewBasicRecords.SelectedItems[0].Index < (listViewBasicRecords.Items.Count -1))
 				{
@@ -1054,9 +1065,12 @@ namespace TES_4_Translator
 				{
 
 					// Enter on the last entry hands focus back to the tree and advances to the
-					// next visible node.
+					// next visible node; after the last node the selection stays where it is.
 					this.treeViewTyp.Select();
-					this.treeViewTyp.SelectedNode = this.treeViewTyp.SelectedNode.NextVisibleNode;
+					if (this.treeViewTyp.SelectedNode.NextVisibleNode != null)
+					{
+						this.treeViewTyp.SelectedNode = this.treeViewTyp.SelectedNode.NextVisibleNode;
+					}
 				}
 				
 			}
@@ -1065,7 +1079,7 @@ namespace TES_4_Translator
 		private void listViewScript_KeyDown(object sender, KeyEventArgs e)
 		{
 
-			if (e.KeyCode == Keys.Return)
+			if (e.KeyCode == Keys.Return && listViewScript.SelectedItems.Count > 0)
 			{
 				if (listViewScript.SelectedItems[0].Index < (listViewScript.Items.Count - 1))
 				{
@@ -1077,7 +1091,10 @@ namespace TES_4_Translator
 				{
 
 					this.treeViewTyp.Select();
-					this.treeViewTyp.SelectedNode = this.treeViewTyp.SelectedNode.NextVisibleNode;
+					if (this.treeViewTyp.SelectedNode.NextVisibleNode != null)
+					{
+						this.treeViewTyp.SelectedNode = this.treeViewTyp.SelectedNode.NextVisibleNode;
+					}
 				}
 			}
 		}

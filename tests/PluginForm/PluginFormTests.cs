@@ -96,10 +96,13 @@ namespace TES4Translator.Tests
         public void BrowseShowsTypesWithCountsEntriesByStateAndIdsInTheStatusBar()
         {
             Open(path);
+            pf.RtbTranslation.Text = "typed before a type is chosen";
             Assert.Equal(new[] { "TES4", "GMST [2]", "RACE [1]", "BOOK [3]", "MISC [1]", "SPEL [2]", "QUST [3]", "NPC_ [1]", "SCPT [1]",
                 "DIAL Top Group [1]", "CELL Top Group [1]", "WRLD Top Group [2]" }, pf.MyTreeView.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
             pf.MyTreeView.SelectedNode = pf.MyTreeView.Nodes[0];
             Assert.Equal(new TES4Plugin.Plugin(path).GetDesc(), Status(0));
+            pf.RtbTranslation.Text = "typed at the root";
+            Assert.False(Tool("toolStripBasicSaveAll").Enabled);
             Node("BOOK");
             Assert.Equal(new[] { "X", "TestBookOne", "The Red Book", "" }, Row(0));
             Assert.Equal(S.NotTranslatedColor, lv.Items[0].BackColor);
@@ -206,6 +209,11 @@ namespace TES4Translator.Tests
             string outFile = TempPath();
             pf.SavePlugin(outFile);
             Assert.Equal("Eine dunkle Nacht.", Str(Saved(outFile, "BOOK", 0), "DESC"));
+            // Closed without an edit (as from the title bar), the entry stays untranslated.
+            lv.Items[1].Selected = true;
+            Dialogs.Modal(() => Tool("toolStripBasicAdditionalData").PerformClick());
+            Assert.Equal("X", Row(1)[0]);
+            Assert.False(pf.IsPluginDirty);
         }
 
         [Fact]
@@ -232,6 +240,8 @@ namespace TES4Translator.Tests
             search.Controls.Find("textBoxSearch", true)[0].Text = "GameMode";
             ((Button)search.Controls.Find("buttonSearch", true)[0]).PerformClick();
             Assert.Equal("GameMode", pf.RtbScript.SelectedText);
+            sv.Items[0].Selected = false;
+            Assert.Empty(Dialogs.Modal(() => Tool("toolStripTextScriptCompare").PerformClick()));
         }
 
         [Fact]
@@ -261,6 +271,23 @@ namespace TES4Translator.Tests
         }
 
         [Fact]
+        public void ATextWithoutEditorIdIsTranslatedSavedAndReset()
+        {
+            string file = TempPath(), outFile = TempPath();
+            File.WriteAllBytes(file, Rec("TES4", 0, new[] { Sub("HEDR", Pack(0.8f, 1, 0)) }).Concat(Grup("BOOK", 0,
+                Rec("BOOK", 0x01000001, new[] { Sub("DESC", "A note.") }))).ToArray());
+            Open(file);
+            Node("BOOK");
+            pf.RtbTranslation.Text = "Ein Zettel.";
+            Key(pf.RtbTranslation, Keys.Return);
+            Assert.Equal("M", Row(0)[0]);
+            pf.SavePlugin(outFile);
+            Assert.Equal("Ein Zettel.", Str(Saved(outFile, "BOOK", 0), "DESC"));
+            Menu("tsMenuItemReset");
+            Assert.Equal("X", Row(0)[0]);
+        }
+
+        [Fact]
         public void EnterWalksTheListAndBackToTheTreeAndAColumnClickSorts()
         {
             Open(path);
@@ -270,6 +297,20 @@ namespace TES4Translator.Tests
             lv.Items[2].Selected = true;
             Key(lv, Keys.Return);
             Assert.StartsWith("MISC", pf.MyTreeView.SelectedNode.Text);
+            lv.Items[0].Selected = false;
+            Key(lv, Keys.Return);
+            Assert.StartsWith("MISC", pf.MyTreeView.SelectedNode.Text);
+            Node("SCPT");
+            sv.Items[0].Selected = false;
+            Key(sv, Keys.Return);
+            Assert.StartsWith("SCPT", pf.MyTreeView.SelectedNode.Text);
+            // Enter on the last entry of the last node keeps that node, so the entry can still be translated.
+            Node("WRLD Top", "World children", "REFR");
+            Key(lv, Keys.Return);
+            Assert.StartsWith("REFR", pf.MyTreeView.SelectedNode.Text);
+            pf.RtbTranslation.Text = "Alter Turm";
+            Key(pf.RtbTranslation, Keys.Return);
+            Assert.Equal(new[] { "M", "Alter Turm" }, new[] { Row(0)[0], Row(0)[3] });
             Node("BOOK");
             Raise(lv, "OnColumnClick", new ColumnClickEventArgs(1));
             Assert.Equal(new[] { "TestBookGone", "TestBookOne", "TestBookTwo" }, Ids("BOOK"));
