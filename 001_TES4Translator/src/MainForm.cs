@@ -745,12 +745,12 @@ namespace TES_4_Translator
         /// <param name="e"></param>
         private void activePluginForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (ActiveMdiChild is PluginForm)
+            if (sender is PluginForm)
             {
                 // IsPluginDirty is the project-level flag: saveProject clears it and LoadPluginDb
                 // sets it, so this warning appears after a database load until the project is
                 // saved.
-                if (((PluginForm)ActiveMdiChild).IsPluginDirty)
+                if (((PluginForm)sender).IsPluginDirty)
                 {
                     DialogResult dr = MessageBox.Show(rm.GetString("strCloseFileWarning"), rm.GetString("strCloseFile"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dr == DialogResult.Yes)
@@ -1324,6 +1324,20 @@ namespace TES_4_Translator
         }
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Every plugin window is asked before this; when one of them cancels the exit, all
+            // stay open, also those whose close handler has already counted them down.
+            if (e.Cancel)
+            {
+                childCount = 0;
+                foreach (Form form in MdiChildren)
+                {
+                    if (form is PluginForm)
+                    {
+                        childCount++;
+                    }
+                }
+                EnableDisableMenus();
+            }
         }
 
         #endregion

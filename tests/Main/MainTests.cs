@@ -117,12 +117,15 @@ namespace TES4Translator.Tests
             Assert.Empty(main.MdiChildren);
             Assert.False(Menu(main, "menuFile", "menuFileClose").Enabled);
 
-            // Exit with unsaved changes asks; No keeps the program and the window, Yes ends it.
+            // Exit with unsaved changes asks, also when their window is not the active one; No keeps the program and
+            // the windows, Yes ends it.
             main.OpenMRUFile(first);
             ((PluginForm)main.ActiveMdiChild).IsPluginDirty = true;
+            main.OpenMRUFile(NewPlugin());
             Assert.Single(Dialogs.Modal(Menu(main, "menuFile", "menuFileExit").PerformClick, f => f.DialogResult = DialogResult.No));
             Assert.True(main.Visible);
-            Assert.Single(main.MdiChildren);
+            Assert.Equal(2, main.MdiChildren.Length);
+            Assert.True(Menu(main, "menuData", "menuDataMergePlugin").Enabled);
             Dialogs.Modal(Menu(main, "menuFile", "menuFileExit").PerformClick, f => f.DialogResult = DialogResult.Yes);
             Assert.False(main.Visible);
         }
