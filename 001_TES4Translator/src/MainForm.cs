@@ -930,15 +930,10 @@ namespace TES_4_Translator
                     return;
                 }
                 Cursor = Cursors.WaitCursor;
-                // childCount counts open plugin windows and drives EnableDisableMenus; it is
-                // decremented only in activePluginForm_FormClosing, when the close is allowed to
-                // proceed.
-                childCount++;
                 PluginForm newPluginForm = new PluginForm(pluginFileName, ds);
                 // A file that did not load leaves the tree empty; its error was shown, so no window opens.
                 if (newPluginForm.MyTreeView.Nodes.Count == 0)
                 {
-                    childCount--;
                     newPluginForm.Dispose();
                     return;
                 }
@@ -953,6 +948,10 @@ namespace TES_4_Translator
                         project.LoadProject(newPluginForm.MyTreeView);
                     }
                 }
+                // childCount counts open plugin windows and drives EnableDisableMenus; it is
+                // decremented only in activePluginForm_FormClosing, when the close is allowed to
+                // proceed, and counted anew when an exit is cancelled.
+                childCount++;
                 // The close handler must be attached for every plugin window, because it is the
                 // only place childCount goes down again.
                 newPluginForm.FormClosing += new FormClosingEventHandler(activePluginForm_FormClosing);

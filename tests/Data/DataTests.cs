@@ -280,6 +280,17 @@ namespace TES4Translator.Tests
             Assert.StartsWith(Rm.GetString("strDatabaseLoadError"), (string)Assert.Single(Dialogs.Modal(() => loaded = LoadPluginDb(plugin, broken))));
             Assert.False(loaded);
             Assert.Equal("M|Waldelf", Of(plugin, "TestRace"));
+
+            // A project that cannot be loaded on open (Projects is no folder) shows its error and opens no window.
+            string projects = Path.Combine(Application.StartupPath, "Projects");
+            Directory.Delete(projects, true);
+            File.WriteAllText(projects, "");
+            files.Add(projects);
+            S.AutoLoadProject = true;
+            Assert.Single(Dialogs.Modal(() => Open(main, path)));
+            Assert.Same(plugin, Assert.Single(main.MdiChildren));
+            Click(main, "menuFile", "menuFileClose");
+            Assert.False(((ToolStripMenuItem)main.MainMenuStrip.Items["menuFile"]).DropDownItems["menuFileClose"].Enabled);
         }
     }
 }
