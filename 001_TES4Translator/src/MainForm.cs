@@ -1431,10 +1431,9 @@ namespace TES_4_Translator
                 // rather than null, and plugin forms and the transfer command still receive an
                 // instance.
                 ds = new DataSet();
-                // This path is relative to the current working directory, while the plugin
-                // database dialogs use Application.StartupPath; the two agree only when the
-                // program is started from its own folder.
-                string mainPath = Path.Combine(@".\Database", "main.xml");
+                // Like the plugin database dialogs, this reads from the Database folder beside the
+                // program, whatever the working directory.
+                string mainPath = Path.Combine(Path.Combine(Application.StartupPath, "Database"), "main.xml");
                 ds.ReadXml(mainPath, XmlReadMode.ReadSchema);
                 dbLoaded = true;
             }

@@ -27,8 +27,6 @@ namespace TES4Translator.Tests
 
         public DataTests()
         {
-            // MainForm reads .\Database\main.xml from the working folder: the program is started from its own folder.
-            Environment.CurrentDirectory = Application.StartupPath;
             foreach (string k in Keys) S[k] = k == "AutoTranslate";
             if (File.Exists(MainXml)) File.Delete(MainXml);
         }
@@ -141,7 +139,9 @@ namespace TES4Translator.Tests
             Assert.Equal("Anna-Marie", Full(basic, "TestNpcAnna"));
             Assert.Empty(basic.Select("Type = 'TES4'"));
 
+            // Started from another folder, the program still reads the main database beside it.
             string path = NewPlugin();
+            Environment.CurrentDirectory = Path.GetTempPath();
             MainForm restarted = Start();
             Assert.Equal("A|Anna-Marie", Of(Open(restarted, path), "TestNpcAnna"));
             S.AutoTranslateProposeOnly = true;
