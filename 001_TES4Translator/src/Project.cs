@@ -69,6 +69,7 @@ namespace TES_4_Translator
                 // "Project". Errors are shown in a message box and reported as false.
                 ds.ReadXml(CreateFileName(treeView), XmlReadMode.ReadSchema);
                 dt = ds.Tables["Project"];
+                saving = false;
                 WriteLoadProject(treeView);
                 return true;
             }

@@ -124,6 +124,12 @@ namespace TES4Translator.Tests
             Assert.Equal(Of(plugin, "TestScript"), Of(reopened, "TestScript"));
             Assert.Equal("X|", Of(reopened, "TestBookTwo"));
 
+            // One Project that saved loads as well.
+            var project = new Project(S);
+            PluginForm fresh = Open(main, path);
+            Assert.True(project.SaveProject(plugin.MyTreeView) && project.LoadProject(fresh.MyTreeView));
+            Assert.Equal("M|Waldelf", Of(fresh, "TestRace"));
+
             S.AutoLoadProject = true;
             Assert.Equal("M|Waldelf", Of(Open(main, path), "TestRace"));
         }
