@@ -890,6 +890,7 @@ namespace TES_4_Translator
         {
             AboutBox aboutBox = new AboutBox();
             aboutBox.ShowDialog();
+            aboutBox.Dispose();
         }
 
         /// <summary>
@@ -901,6 +902,7 @@ namespace TES_4_Translator
         {
             Options optionsForm = new Options();
             optionsForm.ShowDialog();
+            optionsForm.Dispose();
         }
         /// <summary>
         /// closes the active child window
@@ -1298,6 +1300,7 @@ namespace TES_4_Translator
                 }
             }
             mergeForm.ShowDialog();
+            mergeForm.Dispose();
         }
         void MainForm_MdiChildActivate(object sender, EventArgs e)
         {

@@ -134,8 +134,9 @@ namespace TES4Translator.Tests
         public void AboutShowsTheProgramsNameAndVersion()
         {
             MainForm main = Start();
-            var about = Assert.IsType<AboutBox>(Assert.Single(Dialogs.Modal(Menu(main, "menuHelp", "menuHelpAbout").PerformClick)));
-            string texts = string.Join(" ", about.Controls.Cast<Control>().Select(c => c.Text));
+            string texts = null;
+            Assert.IsType<AboutBox>(Assert.Single(Dialogs.Modal(Menu(main, "menuHelp", "menuHelpAbout").PerformClick,
+                f => { texts = string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)); f.Close(); })));
             Assert.Contains("TES4 Translator", texts);
             Assert.Contains(typeof(MainForm).Assembly.GetName().Version.ToString(), texts);
         }
