@@ -745,12 +745,12 @@ namespace TES_4_Translator
         /// <param name="e"></param>
         private void activePluginForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (ActiveMdiChild is PluginForm)
+            if (sender is PluginForm)
             {
                 // IsPluginDirty is the project-level flag: saveProject clears it and LoadPluginDb
                 // sets it, so this warning appears after a database load until the project is
                 // saved.
-                if (((PluginForm)ActiveMdiChild).IsPluginDirty)
+                if (((PluginForm)sender).IsPluginDirty)
                 {
                     DialogResult dr = MessageBox.Show(rm.GetString("strCloseFileWarning"), rm.GetString("strCloseFile"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dr == DialogResult.Yes)
@@ -890,6 +890,7 @@ namespace TES_4_Translator
         {
             AboutBox aboutBox = new AboutBox();
             aboutBox.ShowDialog();
+            aboutBox.Dispose();
         }
 
         /// <summary>
@@ -901,6 +902,7 @@ namespace TES_4_Translator
         {
             Options optionsForm = new Options();
             optionsForm.ShowDialog();
+            optionsForm.Dispose();
         }
         /// <summary>
         /// closes the active child window
@@ -930,15 +932,10 @@ namespace TES_4_Translator
                     return;
                 }
                 Cursor = Cursors.WaitCursor;
-                // childCount counts open plugin windows and drives EnableDisableMenus; it is
-                // decremented only in activePluginForm_FormClosing, when the close is allowed to
-                // proceed.
-                childCount++;
                 PluginForm newPluginForm = new PluginForm(pluginFileName, ds);
                 // A file that did not load leaves the tree empty; its error was shown, so no window opens.
                 if (newPluginForm.MyTreeView.Nodes.Count == 0)
                 {
-                    childCount--;
                     newPluginForm.Dispose();
                     return;
                 }
@@ -953,6 +950,10 @@ namespace TES_4_Translator
                         project.LoadProject(newPluginForm.MyTreeView);
                     }
                 }
+                // childCount counts open plugin windows and drives EnableDisableMenus; it is
+                // decremented only in activePluginForm_FormClosing, when the close is allowed to
+                // proceed, and counted anew when an exit is cancelled.
+                childCount++;
                 // The close handler must be attached for every plugin window, because it is the
                 // only place childCount goes down again.
                 newPluginForm.FormClosing += new FormClosingEventHandler(activePluginForm_FormClosing);
@@ -1299,6 +1300,7 @@ namespace TES_4_Translator
                 }
             }
             mergeForm.ShowDialog();
+            mergeForm.Dispose();
         }
         void MainForm_MdiChildActivate(object sender, EventArgs e)
         {
@@ -1324,6 +1326,20 @@ namespace TES_4_Translator
         }
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Every plugin window is asked before this; when one of them cancels the exit, all
+            // stay open, also those whose close handler has already counted them down.
+            if (e.Cancel)
+            {
+                childCount = 0;
+                foreach (Form form in MdiChildren)
+                {
+                    if (form is PluginForm)
+                    {
+                        childCount++;
+                    }
+                }
+                EnableDisableMenus();
+            }
         }
 
         #endregion
@@ -1418,10 +1434,9 @@ namespace TES_4_Translator
                 // rather than null, and plugin forms and the transfer command still receive an
                 // instance.
                 ds = new DataSet();
-                // This path is relative to the current working directory, while the plugin
-                // database dialogs use Application.StartupPath; the two agree only when the
-                // program is started from its own folder.
-                string mainPath = Path.Combine(@".\Database", "main.xml");
+                // Like the plugin database dialogs, this reads from the Database folder beside the
+                // program, whatever the working directory.
+                string mainPath = Path.Combine(Path.Combine(Application.StartupPath, "Database"), "main.xml");
                 ds.ReadXml(mainPath, XmlReadMode.ReadSchema);
                 dbLoaded = true;
             }

@@ -27,8 +27,6 @@ namespace TES4Translator.Tests
 
         public DataTests()
         {
-            // MainForm reads .\Database\main.xml from the working folder: the program is started from its own folder.
-            Environment.CurrentDirectory = Application.StartupPath;
             foreach (string k in Keys) S[k] = k == "AutoTranslate";
             if (File.Exists(MainXml)) File.Delete(MainXml);
         }
@@ -126,6 +124,12 @@ namespace TES4Translator.Tests
             Assert.Equal(Of(plugin, "TestScript"), Of(reopened, "TestScript"));
             Assert.Equal("X|", Of(reopened, "TestBookTwo"));
 
+            // One Project that saved loads as well.
+            var project = new Project(S);
+            PluginForm fresh = Open(main, path);
+            Assert.True(project.SaveProject(plugin.MyTreeView) && project.LoadProject(fresh.MyTreeView));
+            Assert.Equal("M|Waldelf", Of(fresh, "TestRace"));
+
             S.AutoLoadProject = true;
             Assert.Equal("M|Waldelf", Of(Open(main, path), "TestRace"));
         }
@@ -141,7 +145,9 @@ namespace TES4Translator.Tests
             Assert.Equal("Anna-Marie", Full(basic, "TestNpcAnna"));
             Assert.Empty(basic.Select("Type = 'TES4'"));
 
+            // Started from another folder, the program still reads the main database beside it.
             string path = NewPlugin();
+            Environment.CurrentDirectory = Path.GetTempPath();
             MainForm restarted = Start();
             Assert.Equal("A|Anna-Marie", Of(Open(restarted, path), "TestNpcAnna"));
             S.AutoTranslateProposeOnly = true;
@@ -280,6 +286,17 @@ namespace TES4Translator.Tests
             Assert.StartsWith(Rm.GetString("strDatabaseLoadError"), (string)Assert.Single(Dialogs.Modal(() => loaded = LoadPluginDb(plugin, broken))));
             Assert.False(loaded);
             Assert.Equal("M|Waldelf", Of(plugin, "TestRace"));
+
+            // A project that cannot be loaded on open (Projects is no folder) shows its error and opens no window.
+            string projects = Path.Combine(Application.StartupPath, "Projects");
+            Directory.Delete(projects, true);
+            File.WriteAllText(projects, "");
+            files.Add(projects);
+            S.AutoLoadProject = true;
+            Assert.Single(Dialogs.Modal(() => Open(main, path)));
+            Assert.Same(plugin, Assert.Single(main.MdiChildren));
+            Click(main, "menuFile", "menuFileClose");
+            Assert.False(((ToolStripMenuItem)main.MainMenuStrip.Items["menuFile"]).DropDownItems["menuFileClose"].Enabled);
         }
     }
 }

@@ -117,12 +117,15 @@ namespace TES4Translator.Tests
             Assert.Empty(main.MdiChildren);
             Assert.False(Menu(main, "menuFile", "menuFileClose").Enabled);
 
-            // Exit with unsaved changes asks; No keeps the program and the window, Yes ends it.
+            // Exit with unsaved changes asks, also when their window is not the active one; No keeps the program and
+            // the windows, Yes ends it.
             main.OpenMRUFile(first);
             ((PluginForm)main.ActiveMdiChild).IsPluginDirty = true;
+            main.OpenMRUFile(NewPlugin());
             Assert.Single(Dialogs.Modal(Menu(main, "menuFile", "menuFileExit").PerformClick, f => f.DialogResult = DialogResult.No));
             Assert.True(main.Visible);
-            Assert.Single(main.MdiChildren);
+            Assert.Equal(2, main.MdiChildren.Length);
+            Assert.True(Menu(main, "menuData", "menuDataMergePlugin").Enabled);
             Dialogs.Modal(Menu(main, "menuFile", "menuFileExit").PerformClick, f => f.DialogResult = DialogResult.Yes);
             Assert.False(main.Visible);
         }
@@ -131,8 +134,9 @@ namespace TES4Translator.Tests
         public void AboutShowsTheProgramsNameAndVersion()
         {
             MainForm main = Start();
-            var about = Assert.IsType<AboutBox>(Assert.Single(Dialogs.Modal(Menu(main, "menuHelp", "menuHelpAbout").PerformClick)));
-            string texts = string.Join(" ", about.Controls.Cast<Control>().Select(c => c.Text));
+            string texts = null;
+            Assert.IsType<AboutBox>(Assert.Single(Dialogs.Modal(Menu(main, "menuHelp", "menuHelpAbout").PerformClick,
+                f => { texts = string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)); f.Close(); })));
             Assert.Contains("TES4 Translator", texts);
             Assert.Contains(typeof(MainForm).Assembly.GetName().Version.ToString(), texts);
         }
