@@ -484,21 +484,22 @@ namespace TES_4_Translator
 
 		private void listViewScript_DoubleClick(object sender, EventArgs e)
 		{
-			if (listViewScript.SelectedItems.Count > 0)
+			if (listViewScript.SelectedItems.Count == 0)
 			{
-				TesListViewItem tlvi = (TesListViewItem)listViewScript.SelectedItems[0].Tag;
+				return;
+			}
+			TesListViewItem tlvi = (TesListViewItem)listViewScript.SelectedItems[0].Tag;
 
-				// The current editor text is passed rather than the stored translation, so unsaved
-				// edits take part in the comparison. The compare toolbar button calls this handler
-				// too.
-				AdditionalDataForm adf = new AdditionalDataForm(tlvi.OriginalScript, rtbScript.Text, true);
-				adf.ShowDialog(this);
-				if (adf.translated)
-				{
-					rtbScript.Text = adf.TranslatedText;
-					tlvi.TranslationState = "M";
-					IsPluginDirty = true;
-				}
+			// The current editor text is passed rather than the stored translation, so unsaved
+			// edits take part in the comparison. The compare toolbar button calls this handler
+			// too.
+			AdditionalDataForm adf = new AdditionalDataForm(tlvi.OriginalScript, rtbScript.Text, true);
+			adf.ShowDialog(this);
+			if (adf.translated)
+			{
+				rtbScript.Text = adf.TranslatedText;
+				tlvi.TranslationState = "M";
+				IsPluginDirty = true;
 			}
 		}
 
