@@ -374,8 +374,8 @@ namespace TES_4_Translator
 				else
 				{
 					// No strings/scripts found
-					ssPlugIn.Items[2].Text = "";
-					ssPlugIn.Items[4].Text = "00000000";
+					tsLabelFormId.Text = "";
+					tsLabelScriptFormID.Text = "00000000";
 				}
 			}
 
@@ -403,24 +403,21 @@ namespace TES_4_Translator
 
 				activeControl = rtbScript;
 
-				// Items[2] and Items[4] are tsLabelFormId and tsLabelScriptFormID because of the
-				// order the status strip items are added in InitializeComponent. Reordering those
-				// items breaks this.
-				ssPlugIn.Items[2].Text = listViewScript.SelectedItems[0].ToolTipText;
+				tsLabelFormId.Text = listViewScript.SelectedItems[0].ToolTipText;
 				// "00000000" is shown as it is, without a script name lookup.
 				if (tlvi.ScriptFormId != "00000000")
 				{
-					ssPlugIn.Items[4].Text = tlvi.ScriptFormId + "<" + GetScriptName(tlvi.ScriptFormId) + ">";
+					tsLabelScriptFormID.Text = tlvi.ScriptFormId + "<" + GetScriptName(tlvi.ScriptFormId) + ">";
 				}
 				else
 				{
-					ssPlugIn.Items[4].Text = tlvi.ScriptFormId;
+					tsLabelScriptFormID.Text = tlvi.ScriptFormId;
 				}
 			}
 			else
 			{
-				ssPlugIn.Items[2].Text = "";
-				ssPlugIn.Items[4].Text = "00000000";
+				tsLabelFormId.Text = "";
+				tsLabelScriptFormID.Text = "00000000";
 			}
 		}
 
@@ -446,20 +443,20 @@ namespace TES_4_Translator
 				// toolStripButton Additional Data on/off.
 				toolStripBasicAdditionalData.Visible = tlvi.HasAdditionalData;
 				
-				ssPlugIn.Items[2].Text = listViewBasicRecords.SelectedItems[0].ToolTipText;
+				tsLabelFormId.Text = listViewBasicRecords.SelectedItems[0].ToolTipText;
 				if (tlvi.ScriptFormId != "00000000")
 				{
-					ssPlugIn.Items[4].Text = tlvi.ScriptFormId + "<" + GetScriptName(tlvi.ScriptFormId) + ">";
+					tsLabelScriptFormID.Text = tlvi.ScriptFormId + "<" + GetScriptName(tlvi.ScriptFormId) + ">";
 				}
 				else
 				{
-					ssPlugIn.Items[4].Text = tlvi.ScriptFormId;
+					tsLabelScriptFormID.Text = tlvi.ScriptFormId;
 				}
 			}
 			else
 			{
-				ssPlugIn.Items[2].Text = "";
-				ssPlugIn.Items[4].Text = "";
+				tsLabelFormId.Text = "";
+				tsLabelScriptFormID.Text = "";
 			}
 		}
 
@@ -1110,8 +1107,7 @@ namespace TES_4_Translator
 		}
 
 		/// <summary>
-		/// Designer layout. The order of the status strip items fixes the Items[2] and Items[4]
-		/// indexes used by the selection handlers.
+		/// Designer layout.
 		/// </summary>
 		private void InitializeComponent()
 		{
