@@ -341,7 +341,7 @@ namespace TES_4_Translator
 			formId = emoCount.ToString("x8");
 			if (formId == npcFormId)
 			{
-				questEditorId = (GetQuestEditorId(dataCount.ToString("x8")));
+				questEditorId = GetQuestEditorId(dataCount.ToString("x8"));
 				// Example: "0501abcd" becomes "0001abcd".
 				infoEditorId = "00" + InfoFormId.Substring(2);
 				responseDataEditorId = "";
@@ -422,7 +422,7 @@ namespace TES_4_Translator
 		{
 			foreach (TreeNode child in thisNode.Nodes)
 			{
-				if (child.Text.Contains(nodeName) == true)
+				if (child.Text.Contains(nodeName))
 				{
 					startNode = child;
 					break;
@@ -436,7 +436,7 @@ namespace TES_4_Translator
 		{
 			foreach (TreeNode child in thisNode.Nodes)
 			{
-				if (child.Text.Contains(nodeName) == true)
+				if (child.Text.Contains(nodeName))
 				{
 					npcNode = child;
 					break;

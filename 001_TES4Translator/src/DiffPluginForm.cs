@@ -100,8 +100,8 @@ namespace TES_4_Translator
 				CreateDataTableSource();
 				CreateDataTableTarget();
 
-				WalkThroughTreeNodes((TreeNode)(cmbSource.SelectedItem), dtSource);
-				WalkThroughTreeNodes((TreeNode)(cmbTarget.SelectedItem), dtTarget);
+				WalkThroughTreeNodes((TreeNode)cmbSource.SelectedItem, dtSource);
+				WalkThroughTreeNodes((TreeNode)cmbTarget.SelectedItem, dtTarget);
 			}
 			catch (Exception ex)
 			{
@@ -253,7 +253,7 @@ namespace TES_4_Translator
 				// Walk through each of the nodes in the nodes collection.
 				foreach (TreeNode tn in node.Nodes)
 				{
-					ttn = ((TesTreeNode)tn.Tag);
+					ttn = (TesTreeNode)tn.Tag;
 					if (ttn != null)
 					{
 						if (ttn.TesListViewItems.Count > 0)
@@ -312,7 +312,7 @@ namespace TES_4_Translator
 
 		private void listViewResults_DoubleClick(object sender, EventArgs e)
 		{
-			TreeNode tn = (TreeNode)(cmbTarget.SelectedItem);
+			TreeNode tn = (TreeNode)cmbTarget.SelectedItem;
 			tv = tn.TreeView;
 			// Search state is shared with SelectTreeNode and SelectListItem, so it is reset on
 			// every double-click.
@@ -342,7 +342,7 @@ namespace TES_4_Translator
 						nodeFound = true;
 						tv.SelectedNode = tn;
 						tv.SelectedNode.EnsureVisible();
-						ttn = ((TesTreeNode)tn.Tag);
+						ttn = (TesTreeNode)tn.Tag;
 						SelectListItem();
 
 						if (itemFound)
@@ -384,7 +384,7 @@ namespace TES_4_Translator
 
 			try
 			{
-				_source = new DiffList_TextFile(sText, true); ;
+				_source = new DiffList_TextFile(sText, true);
 				_dest = new DiffList_TextFile(dText, true);
 			}
 			catch (Exception exp)

@@ -233,11 +233,11 @@ namespace TES_4_Translator
         {
             // The dialog starts from the stored setting, not from the preview box, so a colour
             // picked earlier and not yet applied is not its starting colour.
-            if(sender == (object)this.btnColorTranslated)
+            if(sender == this.btnColorTranslated)
             {
                 colorDialogOptions.Color = s.TranslatedColor;
             }
-            else if (sender == (object)this.btnColorNotTranslated)
+            else if (sender == this.btnColorNotTranslated)
             {
                 colorDialogOptions.Color = s.NotTranslatedColor;
             }
@@ -250,11 +250,11 @@ namespace TES_4_Translator
             // Any result other than OK leaves the preview box as it was.
             if(d == DialogResult.OK)
             {
-                if (sender == (object)this.btnColorTranslated)
+                if (sender == this.btnColorTranslated)
                 {
                     pbColorTranslated.BackColor = colorDialogOptions.Color;
                 }
-                else if (sender == (object)this.btnColorNotTranslated)
+                else if (sender == this.btnColorNotTranslated)
                 {
                     pbColorNotTranslated.BackColor = colorDialogOptions.Color;
                 }

@@ -550,7 +550,7 @@ namespace TES_4_Translator
             // isUnloading is set in FormClosing, so closing the window never asks about unsaved
             // text. Answering No only drops the flag; the text stays in the box until another
             // entry is loaded.
-            if (isDirty && !(isUnloading))
+            if (isDirty && !isUnloading)
             {
                 DialogResult dr = MessageBox.Show(rm.GetString("strNotSaved"), rm.GetString("strMbQuestion"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dr == DialogResult.Yes)
@@ -601,7 +601,7 @@ namespace TES_4_Translator
 
 		private void rtbScript_Leave(object sender, EventArgs e)
 		{
-			if (isDirty && !(isUnloading))
+			if (isDirty && !isUnloading)
 			{
 				DialogResult dr = MessageBox.Show(rm.GetString("strNotSaved"), rm.GetString("strMbQuestion"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 				if (dr == DialogResult.Yes)

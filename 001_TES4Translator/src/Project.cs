@@ -181,7 +181,7 @@ namespace TES_4_Translator
                         // Translation, ExtraData.
                         mytlvi.TranslationState = dr[2].ToString();
                         // The same SCPT test as in saving decides between script and text.
-                        if ((Ttn.GroupName == "SCPT"))
+                        if (Ttn.GroupName == "SCPT")
                         {
                             mytlvi.TranslatedScript = dr[3].ToString();
                         }
@@ -219,7 +219,7 @@ namespace TES_4_Translator
                         dr["State"] = mytlvi.TranslationState;
                         dr["Type"] = Ttn.GroupName;
                         dr["EDID"] = mytlvi.MyListViewItem.SubItems[1].Text;
-                        if ((Ttn.GroupName == "SCPT"))
+                        if (Ttn.GroupName == "SCPT")
                         {
                             dr["Translation"] = mytlvi.TranslatedScript;
                         }

@@ -207,7 +207,7 @@ namespace TES_4_Translator {
                 // below then shows the message and wraps index to 0.
                 this.endOfList = true;
                 for(int i = this.index; i <= ttn.TesListViewItems.Count - 1; i++) {
-                    TesListViewItem tlvi = (TesListViewItem)ttn.TesListViewItems[i];
+                    TesListViewItem tlvi = ttn.TesListViewItems[i];
                     string textOriginal = "";
                     string textTranslated = "";
                     // With the box checked only the translation is searched. textOriginal stays

@@ -232,7 +232,7 @@ namespace TES_4_Translator
 					tv.SelectedNode = tn;
 					tv.SelectedNode.EnsureVisible();
 					TesTreeNode ttn = (TesTreeNode)tv.SelectedNode.Tag;
-					TesListViewItem tlvi = ttn.TesListViewItems[ItemIndex] as TesListViewItem;
+					TesListViewItem tlvi = ttn.TesListViewItems[ItemIndex];
 					tlvi.MyListViewItem.Selected = true;
 					tlvi.MyListViewItem.EnsureVisible();
 					FindFlag = true;

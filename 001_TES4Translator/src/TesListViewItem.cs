@@ -683,7 +683,7 @@ namespace TES_4_Translator
         public void ReadText(RichTextBox rtbOriginal, RichTextBox rtbTranslation)
         {
             TesListViewSubItem tlvStandardText;
-            tesListViewSubItems.TryGetValue(SubItemType.StandardText, out tlvStandardText); ;
+            tesListViewSubItems.TryGetValue(SubItemType.StandardText, out tlvStandardText);
             if (tlvStandardText != null)
             {
                 rtbOriginal.Text = tlvStandardText.OriginalText;
@@ -699,7 +699,7 @@ namespace TES_4_Translator
         public void SaveText(string TranslatedText, ListView activeLv)
         {
             TesListViewSubItem tlvStandardText;
-            tesListViewSubItems.TryGetValue(SubItemType.StandardText, out tlvStandardText); ;
+            tesListViewSubItems.TryGetValue(SubItemType.StandardText, out tlvStandardText);
             // Only for rows that hold standard text; otherwise this throws. A row of three
             // columns has no translation column to mirror it.
             tlvStandardText.TranslatedText = TranslatedText;

@@ -139,7 +139,7 @@ namespace TES_4_Translator
             else if (record.objectType == ObjectType.Header)
             {
                 header = (Record)record;
-                if (cf.NeedsTranslation(((Record)header).Name))
+                if (cf.NeedsTranslation(header.Name))
                 {
                     ReadTes4Record();
                 }
@@ -149,7 +149,7 @@ namespace TES_4_Translator
                 // An INFO record is handled on its own. Exactly one non-blank NAM1 gives one item.
                 // Zero or several go through ReadInfoRecords, which adds one item per NAM1 whether
                 // blank or not.
-                if (((Record)record).Name == "INFO") //INFO-Hacking
+                if (record.Name == "INFO") //INFO-Hacking
                 {
                     gr = record;
                     int numEntries = CheckInfoRecords((Record)record);
@@ -372,7 +372,7 @@ namespace TES_4_Translator
                             DataRow dr = drArray[0];
                             // Scripts are only ever proposed. In full auto mode the method returns
                             // before any text or state is set.
-                            if ((RecordType == "SCPT"))
+                            if (RecordType == "SCPT")
                             {
                                 if (settings.AutoTranslateProposeOnly)
                                 {
