@@ -276,10 +276,10 @@ namespace TES_4_Translator
 		/// </summary>
 		public bool DoesScriptNeedsTranslation(string scriptText) {
 			bool needsTranslation = false;
-			string s = scriptText.ToLower();
-			if (s.Contains("message") || s.Contains("messagebox") ||
-				s.Contains("essentialdeathreload") || s.Contains("setactorfullname") ||
-				s.Contains("setcellfullname"))
+			string lowerText = scriptText.ToLower();
+			if (lowerText.Contains("message") || lowerText.Contains("messagebox") ||
+				lowerText.Contains("essentialdeathreload") || lowerText.Contains("setactorfullname") ||
+				lowerText.Contains("setcellfullname"))
 			{
 				needsTranslation = true;
 			}

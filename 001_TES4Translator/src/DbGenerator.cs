@@ -58,10 +58,10 @@ namespace TES_4_Translator
                 // layout and the Basic table's missing Original columns would make the row writes
                 // throw.
                 isMain = true;
-                TreeNode lts = treeView.Nodes[0];
+                TreeNode rootNode = treeView.Nodes[0];
                 ds = new DataSet();
                 CreateMainDataTable();
-                WalkThroughTreeNodes(lts);
+                WalkThroughTreeNodes(rootNode);
                 SaveDatabase("main.xml");
 
                 return true;
@@ -82,13 +82,13 @@ namespace TES_4_Translator
             try
             {
                 // Walk Through TreeView
-                TreeNode lts = treeView.Nodes[0];
+                TreeNode rootNode = treeView.Nodes[0];
                 ds = new DataSet();
                 CreateDataTable();
-                WalkThroughTreeNodes(lts);
+                WalkThroughTreeNodes(rootNode);
                 // The plugin database is named after the root node's text, and SaveDatabase swaps
                 // the extension to .xml, so "Mod.esp" becomes "Database\Mod.xml".
-                SaveDatabase(lts.Text);
+                SaveDatabase(rootNode.Text);
 
                 return true;
             }
@@ -116,9 +116,9 @@ namespace TES_4_Translator
                 // Only the first table is used. The main database holds a single Basic table, so
                 // it is assumed to be at index 0.
                 dt = ds.Tables[0];
-                TreeNode lts = treeView.Nodes[0];
+                TreeNode rootNode = treeView.Nodes[0];
 
-                WalkThroughTreeNodes(lts);
+                WalkThroughTreeNodes(rootNode);
                 //Save the main database
                 SaveDatabase("main.xml");
 
@@ -141,13 +141,13 @@ namespace TES_4_Translator
             try
             {
                 loading = true;
-                TreeNode lts = treeView.Nodes[0];
+                TreeNode rootNode = treeView.Nodes[0];
                 ds = new DataSet();
                 // ReadSchema restores the columns saved by WriteSchema. Rows are later read by
                 // position, so the column order defined in CreateDataTable has to match.
                 ds.ReadXml(fileName, XmlReadMode.ReadSchema);
                 dt = ds.Tables[0];
-                WalkThroughTreeNodes(lts);
+                WalkThroughTreeNodes(rootNode);
 
                 return true;
             }

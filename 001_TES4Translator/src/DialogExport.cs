@@ -103,18 +103,18 @@ namespace TES_4_Translator
 		/// </summary>
 		private void GetNpcGender(TesListViewItem ThisNpc)
 		{
-			bool foundIt = false;
+			bool isFemale = false;
 			foreach (TES4Plugin.SubRecord sr in ThisNpc.MyRecord.SubRecords)
 			{
 				if (sr.Name == "ACBS")
 				{
 					BinaryReader br = new BinaryReader(new MemoryStream(sr.GetData()));
 					int flags = br.ReadInt32();
-					foundIt = (flags & 1) > 0;
+					isFemale = (flags & 1) > 0;
 					break;
 				}
 			}
-			if (foundIt == true)
+			if (isFemale)
 			{
 				gender = "F";
 			}
@@ -287,13 +287,13 @@ namespace TES_4_Translator
 			int[] emotionValue = new int[NumberOfResponses];
 			int[] responseNumber = new int[NumberOfResponses];
 			string[] responseText = new string[NumberOfResponses];
-			int cpCount = 0; int resCount = 0; int dataCount = 0; int emoCount = 0;
+			int textCount = 0; int resCount = 0; int questFormId = 0; int conditionNpcFormId = 0;
 
 			string questEditorId = "";
 			string infoEditorId = "";
 			string responseDataEditorId = "";
-			int temp1;
-			int responseFormId = 0;
+			int conditionFunction;
+			int conditionParameter = 0;
 			string formId;
 			int key; string wholeOutput;
 			foreach (SubRecord sr in ThisRecord.SubRecords)
@@ -302,7 +302,7 @@ namespace TES_4_Translator
 				{
 					case "QSTI":
 						br = new BinaryReader(new MemoryStream(sr.GetData()));
-						dataCount = br.ReadInt32();
+						questFormId = br.ReadInt32();
 						break;
 					// Condition layout: byte, 3 skipped bytes, float, function int, first
 					// parameter, two more ints. Only function 72 keeps the parameter for the NPC
@@ -312,11 +312,11 @@ namespace TES_4_Translator
 						br.ReadByte();
 						br.ReadBytes(3);
 						br.ReadSingle();
-						temp1 = br.ReadInt32();
-						responseFormId = br.ReadInt32();
-						if (temp1 == 72)
+						conditionFunction = br.ReadInt32();
+						conditionParameter = br.ReadInt32();
+						if (conditionFunction == 72)
 						{
-							emoCount = responseFormId;
+							conditionNpcFormId = conditionParameter;
 						}
 						br.ReadInt32(); br.ReadInt32();
 						break;
@@ -332,16 +332,16 @@ namespace TES_4_Translator
 						resCount++;
 						break;
 					case "NAM1":
-						responseText[cpCount] = sr.GetStrData();
-						cpCount++;
+						responseText[textCount] = sr.GetStrData();
+						textCount++;
 						break;
 				}
 			}
 			// Example: 0x0001A2B3 becomes "0001a2b3".
-			formId = emoCount.ToString("x8");
+			formId = conditionNpcFormId.ToString("x8");
 			if (formId == npcFormId)
 			{
-				questEditorId = GetQuestEditorId(dataCount.ToString("x8"));
+				questEditorId = GetQuestEditorId(questFormId.ToString("x8"));
 				// Example: "0501abcd" becomes "0001abcd".
 				infoEditorId = "00" + InfoFormId.Substring(2);
 				responseDataEditorId = "";

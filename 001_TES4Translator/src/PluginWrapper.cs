@@ -229,48 +229,48 @@ namespace TES_4_Translator
                     break;
 
                 case "WRLD":
-                    TreeNode tnWrld = null;
+                    TreeNode tnWrldTop = null;
 
                     // The plugin can hold more than one WRLD top group. The first one that
                     // produces nodes is added to the tree, and later ones reuse that same node, so
                     // their contents are appended under it.
                     if (hasWrldTopGroup == false)
-                        tnWrld = new TreeNode("WRLD Top Group");
+                        tnWrldTop = new TreeNode("WRLD Top Group");
 
                     else
-                        tnWrld = tnWrldTopGroup;
+                        tnWrldTop = tnWrldTopGroup;
                         
-                    HandleWrldRecord(r, tnWrld);
+                    HandleWrldRecord(r, tnWrldTop);
 
-                    if (tnWrld.Nodes.Count > 0)
+                    if (tnWrldTop.Nodes.Count > 0)
                     {
                         // A top group that produces no children is not added. The next WRLD group
                         // then starts a fresh node.
                         if (hasWrldTopGroup == false && tnWrldTopGroup == null)
                         {
-                            tn.Nodes.Add(tnWrld);
-                            tnWrldTopGroup = tnWrld;
+                            tn.Nodes.Add(tnWrldTop);
+                            tnWrldTopGroup = tnWrldTop;
                             hasWrldTopGroup = true;
                         }
                     }
                     break;
 
                 case "CELL":
-                    TreeNode tnCell = null;
+                    TreeNode tnCellTop = null;
                     // The same single-instance rule as WRLD applies to the CELL top group.
                     if (hasCellTopGroup == false)
-                        tnCell = new TreeNode("CELL Top Group");
+                        tnCellTop = new TreeNode("CELL Top Group");
                     else
-                        tnCell = tnCellTopGroup;
+                        tnCellTop = tnCellTopGroup;
 
-                    HandleCellRecord(r, tnCell);
+                    HandleCellRecord(r, tnCellTop);
 
-                    if (tnCell.Nodes.Count > 0)
+                    if (tnCellTop.Nodes.Count > 0)
                     {
                         if (hasCellTopGroup == false && tnCellTopGroup == null)
                         {
-                            tn.Nodes.Add(tnCell); 
-                            tnCellTopGroup = tnCell;
+                            tn.Nodes.Add(tnCellTop); 
+                            tnCellTopGroup = tnCellTop;
                             hasCellTopGroup = true;
                         }
                     }

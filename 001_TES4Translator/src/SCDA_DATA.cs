@@ -86,7 +86,7 @@ namespace TES_4_Translator
             {
                 if (find_string(compare_string, out find_len))
                 {
-                    int find_pos = ScriptString_FullPos[i];
+                    int translate_id = ScriptString_FullPos[i];
                     int str_len_shift = 0;
 
                     if (FullStringGroupIndex[i] != old_cur_id)
@@ -102,19 +102,19 @@ namespace TES_4_Translator
                         add_shift = 0;
                         new_group_pos = -1;
                     }
-                    if (find_pos != -1)
+                    if (translate_id != -1)
                     {
                         // Shift is in encoded bytes, measured against this occurrence's original
                         // text, so a repeated string shifts its own group too.
-                        str_len_shift = ExtSetting.OutputEncoding.GetBytes(chg_string[find_pos]).Length - find_len;
+                        str_len_shift = ExtSetting.OutputEncoding.GetBytes(chg_string[translate_id]).Length - find_len;
                         add_shift += str_len_shift;
                         
                         if (new_group_pos == -1)
-                            new_group_pos = push_to_new_data(chg_string[find_pos], ref new_data_part, old_group_pos);
+                            new_group_pos = push_to_new_data(chg_string[translate_id], ref new_data_part, old_group_pos);
                         else
-                            push_to_new_data(chg_string[find_pos], ref new_data_part, old_group_pos);
+                            push_to_new_data(chg_string[translate_id], ref new_data_part, old_group_pos);
 
-                        Org_string[find_pos] = chg_string[find_pos];
+                        Org_string[translate_id] = chg_string[translate_id];
                     }
                     else if (find_len != -1)
                     {

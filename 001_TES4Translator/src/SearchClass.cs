@@ -169,7 +169,7 @@ namespace TES_4_Translator
 		/// <summary>
 		/// The argument is stored as a translation-state filter, not as a search term.
 		/// </summary>
-		public SearchClass(TreeView tv, string Search_value)
+		public SearchClass(TreeView tv, string Search_state)
 		{
 			tn = tv.SelectedNode;
 			search_type = SearchType.Next;
@@ -178,7 +178,7 @@ namespace TES_4_Translator
 			search_value_lower = "";
 			replace_type = ReplaceType.none;
 			MatchCase = false;
-			SearchState = Search_value;
+			SearchState = Search_state;
 		}
 
 		/// <summary>

@@ -75,11 +75,11 @@ namespace TES_4_Translator
         {
             get
             {
-                TesListViewSubItem tlvStandardText;
-                tesListViewSubItems.TryGetValue(SubItemType.EditorId, out tlvStandardText);
-                if (tlvStandardText != null)
+                TesListViewSubItem tlvEditorId;
+                tesListViewSubItems.TryGetValue(SubItemType.EditorId, out tlvEditorId);
+                if (tlvEditorId != null)
                 {
-                    return tlvStandardText.OriginalText;
+                    return tlvEditorId.OriginalText;
                 }
                 return "";
             }
@@ -442,7 +442,7 @@ namespace TES_4_Translator
         {
             // Holds the number of the effect whose FULL was taken; the loop ends once it equals
             // SpelCounter.
-            int fullDone = 0;
+            int fullEffect = 0;
             int effectCounter = 0;
             isScriptEffect = true;
             foreach (SubRecord subRecord in rec.SubRecords)
@@ -471,8 +471,8 @@ namespace TES_4_Translator
                             // A FULL counts only while the current effect is the chosen one, so
                             // the spell's own FULL, read before any EFID when effectCounter is 0,
                             // is passed over.
-                            if (effectCounter == SpelCounter) fullDone = effectCounter;
-                            if (fullDone == SpelCounter)
+                            if (effectCounter == SpelCounter) fullEffect = effectCounter;
+                            if (fullEffect == SpelCounter)
                             {
                                 TesListViewSubItem itemLvStandardText = new TesListViewSubItem(subRecord, SubItemType.StandardText, s);
                                 tesListViewSubItems.Add(SubItemType.StandardText, itemLvStandardText);
@@ -498,7 +498,7 @@ namespace TES_4_Translator
                             break;
                     }
                 }
-                if (fullDone == SpelCounter) break;
+                if (fullEffect == SpelCounter) break;
             } // end foreach subRecord
         }
 
@@ -593,8 +593,8 @@ namespace TES_4_Translator
                             }
                             else
                             {
-                                TesListViewSubItem itemLvStandardText = new TesListViewSubItem(subRecord, SubItemType.Description, s);
-                                tesListViewSubItems.Add(SubItemType.Description, itemLvStandardText);
+                                TesListViewSubItem itemLvDescription = new TesListViewSubItem(subRecord, SubItemType.Description, s);
+                                tesListViewSubItems.Add(SubItemType.Description, itemLvDescription);
                                 listViewItem.SubItems.Add(s);
                                 hasAdditionalData = true;
                             }

@@ -99,7 +99,7 @@ namespace TES_4_Translator
         DataTable dt;
         
         private TES_4_Translator.Properties.Settings settings;
-        string spelEdid;
+        string recordEdid;
 
         bool isInitialized = false;
 
@@ -254,22 +254,22 @@ namespace TES_4_Translator
         private void ReadSpelRecords()
         {
             TesListViewItem tlvi = null;
-            int FullCase, j;
+            int lastFullIndex, j;
             foreach (BaseRecord br in ((GroupRecord)gr).Objects)
             {
                 // CheckSpelRecords returns the non-empty FULL count minus one, so -1 when there is
                 // none. The value is clamped so the record still gets one pass. Example: 3 FULL
                 // texts give 2, so j runs 0..2 for three items.
-                FullCase = CheckSpelRecords((Record)br);
-                if (FullCase < 0)
+                lastFullIndex = CheckSpelRecords((Record)br);
+                if (lastFullIndex < 0)
                 {
-                    FullCase = 0;
+                    lastFullIndex = 0;
                 }
-                for (j = 0; j <= FullCase; j++)
+                for (j = 0; j <= lastFullIndex; j++)
                 {
-                    // spelEdid is a side effect of CheckSpelRecords. It keeps the previous
+                    // recordEdid is a side effect of CheckSpelRecords. It keeps the previous
                     // record's EDID when this record has no non-blank EDID.
-                    tlvi = new TesListViewItem((Record)br, settings, j, spelEdid);
+                    tlvi = new TesListViewItem((Record)br, settings, j, recordEdid);
                     if (tlvi.MyListViewItem.SubItems.Count >= 2)
                     {
                         AutoTranslate(tlvi);
@@ -282,7 +282,7 @@ namespace TES_4_Translator
         private void ReadQustRecords()
         {
             TesListViewItem tlvi = null;
-            int CNAMCase, j;
+            int cnamCount, j;
             foreach (BaseRecord br in ((GroupRecord)gr).Objects)
             {
                 // The record itself gets one item first, then one item per non-blank CNAM, indexed
@@ -293,12 +293,12 @@ namespace TES_4_Translator
                     AutoTranslate(tlvi);
                     tesListViewItems.Add(tlvi);
                 }
-                CNAMCase = CheckQustRecord((Record)br);
-                if (CNAMCase > 0)
+                cnamCount = CheckQustRecord((Record)br);
+                if (cnamCount > 0)
                 {
-                    for (j = 0; j < CNAMCase; j++)
+                    for (j = 0; j < cnamCount; j++)
                     {
-                        tlvi = new TesListViewItem((Record)br, settings, spelEdid, j);
+                        tlvi = new TesListViewItem((Record)br, settings, recordEdid, j);
                         if (tlvi.MyListViewItem.SubItems.Count >= 2)
                         {
                             AutoTranslate(tlvi);
@@ -350,11 +350,11 @@ namespace TES_4_Translator
                         {
                             foreach (DataRow dr2 in drArray)
                             {
-                                string strFormIDTable = dr2[0].ToString();
-                                string strFormIDTableId = strFormIDTable.Substring(strFormIDTable.Length - 1, 1);
-                                string strFormIdTLVI = tlvi.EditorID;
-                                string strFormIdTLVIId = strFormIdTLVI.Substring(strFormIdTLVI.Length - 1, 1);
-                                if (strFormIdTLVIId == strFormIDTableId)
+                                string strEdidTable = dr2[0].ToString();
+                                string strEdidTableEnd = strEdidTable.Substring(strEdidTable.Length - 1, 1);
+                                string strEdidTLVI = tlvi.EditorID;
+                                string strEdidTLVIEnd = strEdidTLVI.Substring(strEdidTLVI.Length - 1, 1);
+                                if (strEdidTLVIEnd == strEdidTableEnd)
                                 {
                                     tlvi.TranslatedText = dr2[1].ToString();
                                     if (tlvi.HasAdditionalData)
@@ -445,7 +445,7 @@ namespace TES_4_Translator
         }
         private int CheckSpelRecords(Record r)
         {
-            int FullCase = 0;
+            int fullCount = 0;
             foreach (SubRecord sr in r.SubRecords)
             {
                 string s = sr.GetStrData();
@@ -454,20 +454,20 @@ namespace TES_4_Translator
                 {
                     if (sr.Name == "FULL")
                     {
-                        FullCase++;
+                        fullCount++;
                     }
                     else if (sr.Name == "EDID")
                     {
-                        spelEdid = s;
+                        recordEdid = s;
                     }
                 }
             }
             // Returns -1 when no FULL is found, and 0 when there is one.
-            return FullCase - 1;
+            return fullCount - 1;
         }
         private int CheckQustRecord(Record r)
         {
-            int CNAMCase = 0;
+            int cnamCount = 0;
             foreach (SubRecord sr in r.SubRecords)
             {
                 string s = sr.GetStrData();
@@ -476,15 +476,15 @@ namespace TES_4_Translator
                 {
                     if (sr.Name == "CNAM")
                     {
-                        CNAMCase++;
+                        cnamCount++;
                     }
                     else if (sr.Name == "EDID")
                     {
-                        spelEdid = s;
+                        recordEdid = s;
                     }
                 }
             }
-            return CNAMCase;
+            return cnamCount;
         }
 
     }
