@@ -271,11 +271,11 @@ namespace TES_4_Translator
                         ObjectType = new StrIndex();
                         for (int i = 0; i < sTemps.Length; i++)
                         {
-                            var sTemp = sTemps[i].IndexOf('=');
-                            if (sTemp > -1)
+                            var eqPos = sTemps[i].IndexOf('=');
+                            if (eqPos > -1)
                             {
-                                string sKey = sTemps[i].Substring(0, sTemp).Trim();
-                                string sValue = sTemps[i].Substring(sTemp + 1, sTemps[i].Length - sTemp - 1).Trim();
+                                string sKey = sTemps[i].Substring(0, eqPos).Trim();
+                                string sValue = sTemps[i].Substring(eqPos + 1, sTemps[i].Length - eqPos - 1).Trim();
                                 // Only an ObjectType value of "true", ignoring case, is stored as
                                 // "true". Any other value is stored as an empty string.
                                 if (sValue.ToLower() == "true")
@@ -377,11 +377,11 @@ namespace TES_4_Translator
                 LanguageData = new StrIndex();
                 for (int i = 0; i < sTemps.Length; i++)
                 {
-                    var sTemp = sTemps[i].IndexOf('=');
-                    if (sTemp > -1)
+                    var eqPos = sTemps[i].IndexOf('=');
+                    if (eqPos > -1)
                     {
-                        string sKey = sTemps[i].Substring(0, sTemp).Trim();
-                        string sValue = sTemps[i].Substring(sTemp + 1, sTemps[i].Length - sTemp - 1).Trim();
+                        string sKey = sTemps[i].Substring(0, eqPos).Trim();
+                        string sValue = sTemps[i].Substring(eqPos + 1, sTemps[i].Length - eqPos - 1).Trim();
                         LanguageData[sKey] = sValue;
                     }
                 }
@@ -419,15 +419,15 @@ namespace TES_4_Translator
             {
                 return;
             }
-            string logfilename = Directory.GetCurrentDirectory();
+            string logDir = Directory.GetCurrentDirectory();
 
-            if (logfilename == "")
+            if (logDir == "")
             {
-                logfilename = "c:";
+                logDir = "c:";
             }
             // Both log files are appended as UTF-16 in the process's current directory, not in the
             // application folder.
-            StreamWriter sw = new StreamWriter(logfilename + @"\DebugLog.txt", true, Encoding.Unicode);
+            StreamWriter sw = new StreamWriter(logDir + @"\DebugLog.txt", true, Encoding.Unicode);
             sw.WriteLine(log.ToString());
             sw.Close();
         }
@@ -436,13 +436,13 @@ namespace TES_4_Translator
         #region LogOption
         public static void WriteLog(String log)
         {
-            string logfilename = Directory.GetCurrentDirectory();
+            string logDir = Directory.GetCurrentDirectory();
 
-            if (logfilename == "")
+            if (logDir == "")
             {
-                logfilename = "c:";
+                logDir = "c:";
             }
-            StreamWriter sw = new StreamWriter(logfilename + @"\ApplyLog.txt", true, Encoding.Unicode);
+            StreamWriter sw = new StreamWriter(logDir + @"\ApplyLog.txt", true, Encoding.Unicode);
             sw.WriteLine(log);
             sw.Close();
         }
@@ -484,10 +484,9 @@ namespace TES_4_Translator
                 return "";
             }
             string log = "";
-            StringBuilder ptr = logpool;
             string change_set = "";
             var Setting = Properties.Settings.Default;
-            if (ptr.Length > 0 && !cancel)
+            if (logpool.Length > 0 && !cancel)
             {
                 string path = Setting.LogPath;
                 string nowfilename = Path.GetFileName(Logpath);
@@ -509,7 +508,7 @@ namespace TES_4_Translator
                     StreamWriter sw = new StreamWriter(path, true, Encoding.Unicode);
 
                     sw.WriteLine(path + "\r\n");
-                    sw.WriteLine(ptr.ToString());
+                    sw.WriteLine(logpool.ToString());
                     sw.WriteLine("Update : " + DateTime.Now.ToString() + "Output Encode=" + OutputEncoding.EncodingName);
                     sw.Close();
                 }
@@ -627,7 +626,7 @@ namespace TES_4_Translator
 
             var texts = script_text.Split('\r', '\n');
 
-            StringBuilder ptr = new StringBuilder("");
+            StringBuilder result = new StringBuilder("");
             foreach (string text in texts)
             {
                 // Everything from the first ';' on a line is dropped, even a ';' inside a quoted
@@ -636,14 +635,14 @@ namespace TES_4_Translator
                 int k = text.IndexOf(';');
                 if (k > -1)
                 {
-                    ptr.AppendLine(text.Substring(0, k));
+                    result.AppendLine(text.Substring(0, k));
                 }
                 else
                 {
-                    ptr.AppendLine(text);
+                    result.AppendLine(text);
                 }
             }
-            return ptr.ToString();// 新scriptテキストの帰還
+            return result.ToString();// 新scriptテキストの帰還
         }
 
         public static string TranslateText(string input)
@@ -768,16 +767,16 @@ namespace TES_4_Translator
                         int search_index = source.IndexOf(search_text, StringComparison.OrdinalIgnoreCase);
                         if (search_index > -1)
                         {
-                            bool isFullPath = false;
+                            bool coversSource = false;
                             source = source.Remove(search_index, search_text.Length);
                             // If the entry covered the whole source apart from whitespace, the
                             // replacement becomes the result and no further entries are tried.
                             if (source.Trim() == "")
                             {
-                                isFullPath = true;
+                                coversSource = true;
                             }
                             source = source.Insert(search_index, dr[1].ToString().Trim());
-                            if (isFullPath)
+                            if (coversSource)
                             {
                                 return true;
                             }

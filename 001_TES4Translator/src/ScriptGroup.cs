@@ -324,10 +324,8 @@ namespace TES_4_Translator
                         {
                             int new_len = s_d.data.Length;
 
-                            byte[] len_byte = new byte[4];
-                            len_byte = BitConverter.GetBytes(new_len);
-                            byte[] source_schr = new byte[SCHR.GetData().Length];
-                            source_schr = SCHR.GetData();
+                            byte[] len_byte = BitConverter.GetBytes(new_len);
+                            byte[] source_schr = SCHR.GetData();
 
                             // Bytes 8–11 of SCHR hold the compiled data length as a little-endian
                             // int, e.g. 300 becomes 2C 01 00 00.
