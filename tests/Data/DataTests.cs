@@ -12,7 +12,7 @@ using static TES4Translator.Tests.TestPlugin;
 
 namespace TES4Translator.Tests
 {
-    // Issue 6: projects and translation databases, through MainForm's File and Data commands (Project, DbGenerator,
+    // Projects and translation databases, through MainForm's File and Data commands (Project, DbGenerator,
     // DbEditForm). The files go where the program puts them: Projects/ and Database/ beside the running program.
     public class DataTests : IDisposable
     {

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace TES4Translator.Tests
 {
-    // Issue 9: the Options window and the classes that read its settings. Every test puts the
+    // The Options window and the classes that read its settings. Every test puts the
     // settings it touches back as they were and saves them.
     public class OptionsTests : IDisposable
     {

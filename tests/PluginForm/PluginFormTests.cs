@@ -13,7 +13,7 @@ using static TES4Translator.Tests.TestPlugin;
 
 namespace TES4Translator.Tests
 {
-    // Issue 5: the plugin window (PluginForm with PluginWrapper, TesTreeNode, TesListViewItem, DialogExport) on the sample plugin.
+    // The plugin window (PluginForm with PluginWrapper, TesTreeNode, TesListViewItem, DialogExport) on the sample plugin.
     public class PluginFormTests : IDisposable
     {
         static readonly Settings S = Settings.Default;

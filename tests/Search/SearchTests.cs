@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TES4Translator.Tests
 {
-    // Issue 7: SearchAndReplaceForm on a plugin window's tree and on a text box.
+    // SearchAndReplaceForm on a plugin window's tree and on a text box.
     public class SearchTests : IDisposable
     {
         readonly PluginForm pf;
